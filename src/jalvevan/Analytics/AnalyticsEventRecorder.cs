@@ -1,0 +1,114 @@
+using Prime31.MessageKit;
+
+using Jalvevan.Analytics;
+using Jalvevan.SharedSuite;
+using Jalvevan.SharedSuite.Generated;
+using Jalvevan.Store;
+using Jalvevan.Store.DataModel;
+using Jalvevan.Util;
+using Jalvevan.Server.Config.Generated;
+using System.Collections.Generic;
+
+namespace Jalvevan.Analytics {
+	/// <summary>
+	/// Records analytics events for test runs, sharing, deletion and upload results, each fed
+	/// through a MessageKit channel.
+	/// </summary>
+	public class AnalyticsEventRecorder {
+		settingsServersServer server;
+
+		public AnalyticsEventRecorder(ResultPersistenceManager persistence) {
+			// The numeric ids are MessageKit channels and must match the ones posters use.
+			MessageKit<TestRunner>.addObserver (10, this.addHandlers);
+			MessageKit<JalvevanResult>.addObserver (20, onShare);
+			MessageKit<JalvevanResult>.addObserver (25, onDelete);
+			MessageKit<string>.addObserver (60, onUploadFailed);
+            MessageKit<JSONResult>.addObserver(61, onUploadSuccess);
+        }
+
+        private void onUploadFailed(string obj) {
+            AnalyticsFactory.addEvent("failUploadTest", new Dictionary<string, string> {
+                {"message", obj}
+            });
+        }
+
+        private void onUploadSuccess(JSONResult obj)
+        {
+            // A null result or null metric is sent as an empty string.
+            AnalyticsFactory.addEvent("uploadTest", new Dictionary<string, string> {
+                {"resultDownload", obj != null && obj.Download != null  ? obj.Download.ToString() : string.Empty },
+                {"resultUpload", obj != null && obj.Upload != null  ? obj.Upload.ToString() : string.Empty },
+                {"resultPing", obj != null && obj.Latency != null  ? obj.Latency.ToString() : string.Empty }
+            });
+        }
+
+        private void onDelete(JalvevanResult result) {
+            // Assumes a non-null result; a null one throws.
+            AnalyticsFactory.addEvent("tapDeleteDetailedResult", new Dictionary<string, string> {
+                {"resultId", result.Id.ToString()},
+                {"resultDownload", result.Download.ToString() },
+                {"resultUpload", result.Upload.ToString() },
+                {"resultPing", result.Latency.ToString() }
+            });
+        }
+
+        private void onShare(JalvevanResult result) {
+            AnalyticsFactory.addEvent("tapTestShare", new Dictionary<string, string> {
+                {"resultId", result.Id.ToString()},
+                {"resultDownload", result.Download.ToString() },
+                {"resultUpload", result.Upload.ToString() },
+                {"resultPing", result.Latency.ToString() }
+            });
+        }
+
+        void addHandlers(TestRunner runner) {
+            // The server is captured per runner so that later events report the server that was
+            // actually tested.
+            this.server = runner.Server;
+            runner.addStartHandler (startedHandler);
+			runner.addErrorHandler(erroredHandler);
+			runner.addEndHandler (endHandler);
+		}
+
+		void startedHandler(ProgressListener.TestEvent evt, Suite suite) {
+			// Test start is counted once, at the latency phase.
+			if (evt == ProgressListener.TestEvent.Latency) {
+				Dictionary<string, string> attributes = createAttributes (server);
+				AnalyticsFactory.addEvent ("beginTest", attributes);
+			}
+		}
+
+		void endHandler(ProgressListener.TestEvent evt, Suite suite, Reading reading, settingsConfig config) {
+			// Completion is counted only after the upload phase.
+			if (evt == ProgressListener.TestEvent.Upload) {
+				Dictionary<string, string> attributes = createAttributes (server);
+				AnalyticsFactory.addEvent ("completeTest", attributes);
+			}
+		}
+
+		void erroredHandler(ProgressListener.TestEvent evt, Suite suite, JalvevanEngineException ex) 
+		{
+			Dictionary<string, string> attributes = createAttributes (server);
+			attributes.Add ("errorCode", ex.Code.ToString ());
+			attributes.Add ("message", ex.Message.ToString());
+			AnalyticsFactory.addEvent ("failTest", attributes);
+		}
+
+		/// <summary>
+		/// Depends on addHandlers having set the server first; a null server throws.
+		/// </summary>
+		Dictionary<string, string> createAttributes(settingsServersServer server) {
+			settingsClient client = GlobalTestConfiguration.Instance.GetServerConfigClient ();
+			Dictionary<string, string> attributes = new Dictionary<string, string>();
+			attributes.Add ("ispName", client.isp);
+			attributes.Add ("ispId", client.ispId);
+
+			attributes.Add ("serverId", server.id);
+			attributes.Add ("serverLocation", server.name);
+			attributes.Add ("serverName", server.sponsor);
+
+			return attributes;
+		}
+
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using Jalvevan.Result;
+using Jalvevan;
+using ShimPlatformSupport;
+
+namespace Jalvevan.Result
+{	
+	/// <summary>
+	/// Window state of the client when a test ends.
+	/// </summary>
+	public class ResultEndDevice
+	{
+		public bool minimized;
+
+		public ResultEndDevice()
+		{
+		}
+	}
+}

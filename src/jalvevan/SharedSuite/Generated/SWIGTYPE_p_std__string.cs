@@ -1,0 +1,25 @@
+namespace Jalvevan.SharedSuite.Generated {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque std::string pointer. No conversion to a managed string is offered here.
+/// </summary>
+public class SWIGTYPE_p_std__string {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_std__string(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_std__string() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_std__string obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,25 @@
+namespace Jalvevan.SharedSuite.Generated {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque pointer to a native double vector, and this wrapper never deletes it.
+/// </summary>
+public class SWIGTYPE_p_std__vectorT_double_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_std__vectorT_double_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_std__vectorT_double_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_std__vectorT_double_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

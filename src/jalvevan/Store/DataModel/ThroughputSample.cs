@@ -1,0 +1,23 @@
+namespace Jalvevan.Store.DataModel {
+	/// <summary>
+	/// Values are set only by the constructor and read through the getters.
+	/// </summary>
+	[System.Serializable]
+	public class ThroughputSample {
+		private long mElapsedTimeMillis;
+		private long mTotalBytes;
+
+		public ThroughputSample(long elapsedTimeMillis, long totalBytes) {
+			mElapsedTimeMillis = elapsedTimeMillis;
+			mTotalBytes = totalBytes;
+		}
+
+		public long getElapsedTimeMillis() {
+			return mElapsedTimeMillis;
+		}
+
+		public long getTotalBytes() {
+			return mTotalBytes;
+		}
+	}
+}
