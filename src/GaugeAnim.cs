@@ -9,7 +9,7 @@ using Prime31.ZestKit;
 using Jalvevan;
 using Jalvevan.SharedSuite.Generated;
 using Jalvevan.Server.Config.Generated;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 
 public class GaugeAnim : MonoBehaviour
 {
@@ -91,7 +91,7 @@ public class GaugeAnim : MonoBehaviour
     /// </summary>
     private void progressHandler(TestEvent evt, Suite suite, Reading reading)
     {
-        if (evt != TestEvent.LATENCY)
+        if (evt != TestEvent.Latency)
         {
             currentValue = reading.AsSpeedMbps();
         }
@@ -106,11 +106,11 @@ public class GaugeAnim : MonoBehaviour
 		if (currentStage == suite.getConfig().getStages().Count - 1) {
 			transitionScreen = true;
 			finishedStage = true;
-		} else if (evt != TestEvent.LATENCY) {
+		} else if (evt != TestEvent.Latency) {
 			finishedStage = true;
 		}
 
-		if (evt == TestEvent.LATENCY) {
+		if (evt == TestEvent.Latency) {
 			latencyFinishedStage = true;
 		}
 	}

@@ -1,7 +1,7 @@
 using Prime31.MessageKit;
 using Jalvevan;
 using Jalvevan.SharedSuite;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 using Jalvevan.SharedSuite.Generated;
 using UnityEngine.EventSystems;
 

@@ -1,6 +1,6 @@
 using Prime31.ZestKit;
 using Prime31.MessageKit;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 using Assets.Jalvevan.UI.Animation;
 
 /// <summary>

@@ -5,8 +5,6 @@ using Jalvevan;
 using Jalvevan.Server;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.Jalvevan.RpcMessagingProtocol.Generated;
-using Assets.Jalvevan.RpcMessagingProtocol.Message;
 using Assets.Jalvevan.Util;
 
 public class ServerMessageDialog : MonoBehaviour {

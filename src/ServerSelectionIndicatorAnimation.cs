@@ -3,7 +3,7 @@ using Jalvevan;
 using Jalvevan.SharedSuite;
 using Prime31.ZestKit;
 using TMPro;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 using Jalvevan.SharedSuite.Generated;
 
 /// <summary>

@@ -2,7 +2,7 @@ using Prime31.MessageKit;
 using Jalvevan.Server.Config.Generated;
 using Jalvevan.SharedSuite;
 using Jalvevan.SharedSuite.Generated;
-using Jalvevan.SharedSuite.ProgressListener;
+using static Jalvevan.SharedSuite.ProgressListener;
 using TMPro;
 using UnityEngine;
 using Jalvevan.Util;
@@ -137,7 +137,7 @@ public class SpeedUpdater : MonoBehaviour {
         {
             ActionTask.every(0.2f, null, act =>
             {
-                lastValue = lastValue.DecreaseFloat();
+                lastValue = Gauge.DecreaseFloat(lastValue);
 
                 Numbers.text = lastValue.ToString("0.00");
 

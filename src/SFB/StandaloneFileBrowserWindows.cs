@@ -36,8 +36,7 @@ namespace SFB
 		/// <summary>
 		/// Each dialog is shown with the currently active window as its owner.
 		/// </summary>
-		[DllImport("user32.dll")]
-		private static extern IntPtr GetActiveWindow();
+		private static IntPtr GetActiveWindow() { return User32.GetActiveWindow(); }
 
 		#region IStandaloneFileBrowser Interface
 

@@ -64,7 +64,7 @@ namespace Jalvevan
         public const int CHANGED = 50;
     }
 
-    public class TestEvent
+    public class UploadEvent
     {
         public const int UPLOAD_FAILED = 60;
         public const int UPLOAD_SUCCESS = 61;

@@ -5,7 +5,6 @@ using Jalvevan.Analytics;
 using Jalvevan.Server.Config.Generated;
 using Jalvevan.Store;
 using Jalvevan.Store.DataModel;
-using Jalvevan.Utils;
 
 namespace Jalvevan
 {

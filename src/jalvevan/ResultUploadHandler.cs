@@ -12,6 +12,7 @@ using Prime31.MessageKit;
 using Jalvevan.ResultHash;
 using Jalvevan.Store.DataModel;
 using Assets.Jalvevan.Result;
+using Jalvevan.Result;
 
 namespace Jalvevan
 {

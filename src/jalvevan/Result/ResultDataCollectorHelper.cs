@@ -1,12 +1,11 @@
 using Prime31.MessageKit;
 using Jalvevan;
 using Jalvevan.Analytics;
-using Jalvevan.Network;
+using Jalvevan.SharedSuite.Extension;
 using Jalvevan.Result;
 using Jalvevan.SharedSuite;
 using Jalvevan.Store.DataModel;
 using Jalvevan.Util;
-using Jalvevan.Server.Info;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Jalvevan.Result;
 using Jalvevan;
-using ShimPlatformSupport;
 
 namespace Jalvevan.Result
 {	

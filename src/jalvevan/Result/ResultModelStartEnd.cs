@@ -1,8 +1,6 @@
-using Browser;
 using Jalvevan.Store.DataModel;
 using Jalvevan.Util;
 using System.Collections.Generic;
-using Jalvevan.ConnectionTools;
 
 namespace Jalvevan.Result
 {

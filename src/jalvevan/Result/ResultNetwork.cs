@@ -1,5 +1,3 @@
-using Jalvevan.ConnectionTools;
-
 namespace Jalvevan.Result
 {
 	/// <summary>

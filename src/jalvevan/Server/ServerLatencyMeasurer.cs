@@ -96,7 +96,7 @@ namespace Jalvevan.Server
             short topServersSize = (short)CLOSEST_SERVER_COUNT;
             short unitType = (short)(config.pping ? 0 : 1);
             bool ipv6 = config.ipv6;
-            bool reachable = config.selectReachable;
+            int reachable = config.selectReachable;
 
             ServerSelectionRunner runner =
                     new ServerSelectionRunner(algo,

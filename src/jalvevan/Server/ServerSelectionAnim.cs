@@ -1,6 +1,5 @@
 using UnityEngine;
 using Prime31.MessageKit;
-using Jalvevan.Product;
 
 namespace Jalvevan.Server
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Jalvevan.Product;
 using UnityEngine;
 
 namespace Jalvevan.Server

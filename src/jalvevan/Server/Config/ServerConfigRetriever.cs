@@ -6,7 +6,6 @@ using Assets.Jalvevan.Server.Config;
 using RestSharp.Contrib;
 using Jalvevan.Analytics;
 using Jalvevan.Server.Config.Generated;
-using Jalvevan.Server.Config.JSON;
 using UnityEngine;
 
 namespace Jalvevan.Server.Config

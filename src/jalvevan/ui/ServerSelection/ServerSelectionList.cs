@@ -1,5 +1,4 @@
 using System.Collections;
-using Jalvevan.Util.Config;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UnityEngine;
@@ -321,7 +320,7 @@ namespace Jalvevan.UI.ServerSelection
                 return ascendingResult;
             }
 
-            private int CompareAscending(Object object1, Object object2)
+            private int CompareAscending(object object1, object object2)
             {
                 ListViewItem item1 = object1 as ListViewItem;
                 ListViewItem item2 = object2 as ListViewItem;

@@ -1,0 +1,97 @@
+// The host's part of the Unity player: builds the scene, then runs the player loop at about 30 frames a second in real
+// time while typed commands come in on stdin (click NAME, show, wait SECONDS, quit); each is run between two frames.
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using TMPro;
+using UnityEngine;
+
+static class Program
+{
+    const double FrameSeconds = 1.0 / 30;
+
+    static int Main(string[] args)
+    {
+        string configUrl = null;
+        string data = Path.Combine(Path.GetTempPath(), "jalvevan-example");
+        for (int i = 0; i + 1 < args.Length; i++)
+        {
+            if (args[i] == "--config") configUrl = args[++i];
+            else if (args[i] == "--data") data = args[++i];
+        }
+        Application.persistentDataPath = Path.GetFullPath(data);
+        Scene.Build(configUrl);
+
+        var commands = new BlockingCollection<string>();
+        new Thread(() =>
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null) commands.Add(line);
+            commands.CompleteAdding();
+        }) { IsBackground = true }.Start();
+
+        var clock = Stopwatch.StartNew();
+        double last = 0, waitUntil = 0;
+        while (true)
+        {
+            double now = clock.Elapsed.TotalSeconds;
+            EngineLoop.Frame((float)(now - last));
+            if (last == 0) EngineLoop.Focus(true); // the player window takes the focus once it runs, as Unity's does
+            last = now;
+            while (now >= waitUntil)
+            {
+                string command;
+                if (!commands.TryTake(out command))
+                {
+                    if (commands.IsCompleted) return 0;
+                    break;
+                }
+                command = command.Trim();
+                if (command.Length == 0) continue;
+                Console.WriteLine("> " + command);
+                try
+                {
+                    if (!Run(command, now, ref waitUntil)) return 0;
+                }
+                catch (Exception e) { UnityEngine.Debug.LogException(e); }
+            }
+            double rest = last + FrameSeconds - clock.Elapsed.TotalSeconds;
+            if (rest > 0) Thread.Sleep(TimeSpan.FromSeconds(rest));
+        }
+    }
+
+    // Runs one command; false means quit.
+    static bool Run(string command, double now, ref double waitUntil)
+    {
+        int space = command.IndexOf(' ');
+        string verb = space < 0 ? command : command.Substring(0, space);
+        string rest = space < 0 ? "" : command.Substring(space + 1).Trim();
+        switch (verb)
+        {
+            case "quit":
+                return false;
+            case "wait":
+                double seconds;
+                if (double.TryParse(rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out seconds)) waitUntil = now + seconds;
+                else Console.WriteLine("error: wait needs a number of seconds");
+                break;
+            case "show":
+                foreach (GameObject go in EngineLoop.AllObjects)
+                    if (go.activeInHierarchy)
+                        foreach (TMP_Text text in go.GetComponents<TMP_Text>())
+                            if (text.enabled) Console.WriteLine(go.name + ": " + text.text);
+                break;
+            case "click":
+                GameObject target = EngineLoop.Find(rest);
+                if (target == null) Console.WriteLine("error: no object named " + rest);
+                else if (!EngineLoop.Click(target)) Console.WriteLine("error: " + rest + " takes no click");
+                break;
+            default:
+                Console.WriteLine("error: unknown command " + command);
+                break;
+        }
+        return true;
+    }
+}

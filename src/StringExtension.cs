@@ -1,0 +1,26 @@
+public static class StringExtension {
+
+	/// <summary>
+	/// The text cut to at most length characters, e.g. "abcdef".ToLength(4) gives "abcd".
+	/// </summary>
+	public static string ToLength (this string text, int length) {
+		return text.Length <= length ? text : text.Substring (0, length);
+	}
+}
+
+public static class JsonArrayExtension {
+
+	[System.Serializable]
+	private class JsonArray<T> {
+		public T[] Items;
+	}
+
+	/// <summary>
+	/// A JSON array as written by JsonUtility.ToJson, read back through a wrapper object because
+	/// JsonUtility reads only objects; null or empty text gives an empty array.
+	/// </summary>
+	public static T[] getJsonArray<T> (this string json) {
+		if (string.IsNullOrEmpty (json)) return new T[0];
+		return UnityEngine.JsonUtility.FromJson<JsonArray<T>> ("{\"Items\":" + json + "}").Items;
+	}
+}
