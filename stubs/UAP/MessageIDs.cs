@@ -1,17 +1,18 @@
 // Stand-in for the message-id holders GameManager, ScreenManager and EndgameScreenManager that the accessibility
-// components read (their classes are not here); only the ids the project uses. The values are kept clear of the
-// project's own MessageKit ids.
+// components read (their classes are not here); only the ids the project uses. Each id is the MessageKit code that
+// the project posts for that step (src/Events.cs): test started and finished, the accessibility start of a test,
+// and the share button shown (menu hidden) or hidden (menu shown).
 public static class GameManager
 {
-    public enum EMessageIDs { StartScanning = 3001, StopScanning, Upload, Download }
+    public enum EMessageIDs { StartScanning = 1, StopScanning = 5, Upload = 1009, Download = 1008 }
 }
 
 public static class ScreenManager
 {
-    public enum EMessageIDs { StartScanning = 3101 }
+    public enum EMessageIDs { StartScanning = 1005 }
 }
 
 public static class EndgameScreenManager
 {
-    public enum EMessageIDs { ShowShare = 3201, ShowResultList }
+    public enum EMessageIDs { ShowShare = 1009, ShowResultList = 1008 }
 }

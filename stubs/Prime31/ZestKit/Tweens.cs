@@ -143,13 +143,16 @@ namespace Prime31.ZestKit
         protected override Color32 lerp(Color32 from, Color32 to, float t) { return Color32.Lerp(from, to, t); }
     }
 
-    // Runs its tweens side by side over one duration; its own delay, ease and loops apply to all of them.
+    // Runs its tweens side by side over one duration; its own delay, ease (linear unless set) and loops apply to all of them.
     public class TweenParty : Tween<float>
     {
         readonly List<ITweenable> tweens = new List<ITweenable>();
         float partyTime;
 
-        public TweenParty(float duration) : base(null, 0f, 1f, duration) { }
+        public TweenParty(float duration) : base(null, 0f, 1f, duration)
+        {
+            setEaseType(EaseType.Linear);
+        }
 
         public TweenParty addTween(ITweenable tween)
         {
