@@ -81,7 +81,7 @@ static class Program
                 foreach (GameObject go in EngineLoop.AllObjects)
                     if (go.activeInHierarchy)
                         foreach (TMP_Text text in go.GetComponents<TMP_Text>())
-                            if (text.enabled) Console.WriteLine(go.name + ": " + text.text);
+                            if (text.enabled && text.alpha > 0.01f) Console.WriteLine(go.name + ": " + text.text);
                 break;
             case "click":
                 GameObject target = EngineLoop.Find(rest);

@@ -24,6 +24,8 @@ public static class UAP_AccessibilityManager
         if ((element == selected && !forceRepeatItem) || !element.IsElementActive())
             return;
         selected = element;
+        if (element.m_CallbackOnHighlight != null)
+            element.m_CallbackOnHighlight(true, UAP_BaseElement.EHighlightSource.UserInput);
         string text = element.SpokenText();
         if (!string.IsNullOrEmpty(text))
             Say(text);

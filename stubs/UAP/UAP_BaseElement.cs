@@ -12,6 +12,8 @@ public abstract class UAP_BaseElement : MonoBehaviour
     public string m_Text = "";
     public bool m_IsLocalizationKey;
     public string m_Prefix = "";
+    // The callback the plugin's inspector wires to a script's method, called when the element is highlighted.
+    public System.Action<bool, EHighlightSource> m_CallbackOnHighlight;
 
     public virtual bool IsElementActive()
     {
