@@ -1,5 +1,6 @@
 // The host's part of the Unity player: builds the scene, then runs the player loop at about 30 frames a second in real
-// time while typed commands come in on stdin (click NAME, show, wait SECONDS, quit); each is run between two frames.
+// time while typed commands come in on stdin (click NAME, click LIST ROW [COLUMN] [image], focus NAME, show,
+// wait SECONDS, quit); each is run between two frames.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -62,6 +63,31 @@ static class Program
         }
     }
 
+    // click LIST ROW [COLUMN] [image] clicks a list row's sub-item (ROW "header" clicks the column's header instead).
+    static bool ClickList(string[] words)
+    {
+        GameObject go = words.Length > 1 ? EngineLoop.Find(words[0]) : null;
+        var servers = go == null ? null : go.GetComponent<Endgame.ListView>();
+        var results = go == null ? null : go.GetComponent<EndgameResultList.ListView>();
+        if (servers == null && results == null) return false;
+        int column = words.Length > 2 ? int.Parse(words[2]) : 0;
+        bool image = words.Length > 3 && words[3] == "image";
+        if (words[1] == "header")
+        {
+            if (servers != null) servers.ClickColumn(column); else results.ClickColumn(column);
+        }
+        else if (servers != null) servers.Click(int.Parse(words[1]), column, image);
+        else results.Click(int.Parse(words[1]), column, image);
+        return true;
+    }
+
+    static string[] Rows(GameObject go)
+    {
+        var servers = go.GetComponent<Endgame.ListView>();
+        var results = go.GetComponent<EndgameResultList.ListView>();
+        return servers != null ? servers.Rows() : results != null ? results.Rows() : new string[0];
+    }
+
     // Runs one command; false means quit.
     static bool Run(string command, double now, ref double waitUntil)
     {
@@ -82,8 +108,15 @@ static class Program
                     if (go.activeInHierarchy)
                         foreach (TMP_Text text in go.GetComponents<TMP_Text>())
                             if (text.enabled && text.alpha > 0.01f) Console.WriteLine(go.name + ": " + text.text);
+                foreach (GameObject go in EngineLoop.AllObjects)
+                    if (go.activeInHierarchy)
+                        foreach (string row in Rows(go)) Console.WriteLine(go.name + " " + row);
+                break;
+            case "focus":
+                UAP_AccessibilityManager.Focus(EngineLoop.Find(rest));
                 break;
             case "click":
+                if (ClickList(rest.Split(' '))) break;
                 GameObject target = EngineLoop.Find(rest);
                 if (target == null) Console.WriteLine("error: no object named " + rest);
                 else if (!EngineLoop.Click(target)) Console.WriteLine("error: " + rest + " takes no click");
