@@ -119,7 +119,7 @@ namespace Jalvevan.UI.ServerSelection
 
             // Tapping a server that is not the current favourite makes it the favourite. Tapping
             // the current favourite clears it.
-            if (!selected.Equals(GlobalTestConfiguration.Instance.GetFavoriteServer()))
+            if (GlobalTestConfiguration.Instance.GetFavoriteServer() == null || !selected.id.Equals(GlobalTestConfiguration.Instance.GetFavoriteServer().id))
             {
                 AnalyticsFactory.Tracker.addAttribute("serverSelectMethod", "Preferred");
 
