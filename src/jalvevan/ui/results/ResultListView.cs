@@ -4,12 +4,15 @@ using System.Globalization;
 using UnityEngine;
 using System;
 using System.Collections.Concurrent;
+using System.IO;
+using System.Text;
 using Assets.Jalvevan.UI.Animation;
 using EndgameResultList;
 using Assets.Jalvevan.Util;
 using Jalvevan;
 using Jalvevan.SharedSuite;
 using Jalvevan.Store.DataModel;
+using Prime31.MessageKit;
 
 namespace jalvevan.ui.results
 {
@@ -94,6 +97,7 @@ namespace jalvevan.ui.results
 
 			this.startTime = Time.realtimeSinceStartup;
 			NavigationManager.AddTransitionCallback(onTransition);
+			MessageKit.addObserver(ApplicationEvent.CSVDownloadRequest, downloadCSV);
 
 			// If the persistence manager does not exist yet, the handlers are attached once it is
 			// created.
@@ -161,13 +165,14 @@ namespace jalvevan.ui.results
 
 		private void Update()
 		{
-			// The reload waits until a persistence manager exists. The list is cleared before the
-			// coroutine starts refilling the queue.
+			// The reload waits until a persistence manager exists. The list is cleared, with "No
+			// Results" shown until a row is added, before the coroutine starts refilling the queue.
 			if (reloadResults && GlobalTestConfiguration.Instance.GetResultPersistenceManager() != null)
 			{
 				reloadResults = false;
 				ListView.SuspendLayout();
 				this.ListView.Items.Clear();
+				NoResultsText.enabled = true;
 				ListView.ResumeLayout();
 				StartCoroutine(loadResults(GlobalTestConfiguration.Instance.GetResultPersistenceManager()));
 			}
@@ -258,6 +263,33 @@ namespace jalvevan.ui.results
 						break;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Writes the stored results, newest first, to the file chosen in the save panel, with the
+		/// figures rounded as the list and the detail page show them.
+		/// </summary>
+		private void downloadCSV()
+		{
+			string path = SFB.StandaloneFileBrowser.SaveFilePanel(LocalizationText.GetTextOrKey("Save Results"), "", "results.csv", "csv");
+			if (string.IsNullOrEmpty(path))
+			{
+				return;
+			}
+			StringBuilder csv = new StringBuilder("Date,Ping (ms),Download (Mbps),Upload (Mbps),Jitter (ms),Packet Loss (%),Server,Location,Provider\r\n");
+			foreach (JalvevanResult r in GlobalTestConfiguration.Instance.GetResultPersistenceManager().LoadResults(MaxResults))
+			{
+				csv.AppendFormat(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss},{1:0},{2:0.00},{3:0.00},{4:0},{5},{6},{7},{8}\r\n",
+				                 r.StartedDate, r.LatencyMS, r.DownloadMbps, r.UploadMbps, r.JitterMS,
+				                 r.PacketsSent > 0 ? r.PacketlossPercentage.ToString("0.0", CultureInfo.InvariantCulture) : "",
+				                 quote(r.Sponsor), quote(r.ServerName), quote(r.ClientName));
+			}
+			File.WriteAllText(path, csv.ToString());
+		}
+
+		private static string quote(string text)
+		{
+			return "\"" + (text ?? "").Replace("\"", "\"\"") + "\"";
 		}
 
 		private void enableList()
