@@ -24,12 +24,12 @@ namespace Jalvevan.Store {
 				set;
 			}
 
-			public int Highest {
+			public long Highest {
 				get;
 				set;
 			}
 
-			public int Average {
+			public long Average {
 				get;
 				set;
 			}
