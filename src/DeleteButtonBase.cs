@@ -42,8 +42,10 @@ public abstract class DeleteButtonBase : ButtonBase, IPointerClickHandler
 
 		del.accept += () =>
 		{
-			onDeleteClicked(currentPage);
+			// Shown again first, so the buttons under the root follow the page change the delete
+			// makes.
 			currentPage.transform.root.gameObject.SetActive(true);
+			onDeleteClicked(currentPage);
 		};
 		del.cancel += () =>
 		{
