@@ -125,6 +125,7 @@ partial class libooklasuitePINVOKE {
     string target;
     bool ipReported;
     int lossSent, lossReceived;
+    Thread lossSender;
     CancellationTokenSource lossStop = new CancellationTokenSource();
 
     public SuiteImpl(Obj config) { this.config = config; self = P(this); }
@@ -271,6 +272,7 @@ partial class libooklasuitePINVOKE {
         final = serverFirst ? measured : client;
         final["secondaryReading"] = serverFirst ? client : measured;
       }
+      if (!upload && lossSender != null) lossSender.Join(); // the download reports every datagram it sent
       final["numSentPackets"] = (uint)lossSent;
       final["numReceivedPackets"] = (uint)lossReceived;
       stats[upload ? "upload" : "download"] = new Obj { { "connectionStats", new Obj {
@@ -299,14 +301,14 @@ partial class libooklasuitePINVOKE {
         }
         udp.Close();
       }) { IsBackground = true }.Start();
-      new Thread(() => {
+      (lossSender = new Thread(() => {
         for (int i = 0; i < count && live(); i++) {
           byte[] b = Encoding.ASCII.GetBytes("PL " + i);
           udp.Send(b, b.Length);
           Interlocked.Increment(ref lossSent);
           Thread.Sleep(TimeSpan.FromTicks(delay * 10));
         }
-      }) { IsBackground = true }.Start();
+      }) { IsBackground = true }).Start();
     }
 
     Obj LatencyReading(LatencyMethod method, List<long> pings, Stopwatch sw) {
