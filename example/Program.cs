@@ -1,10 +1,11 @@
 // The host's part of the Unity player: builds the scene, then runs the player loop at about 30 frames a second in real
-// time while typed commands come in on stdin (click NAME, click LIST ROW [COLUMN] [image], focus NAME, show,
-// wait SECONDS, quit); each is run between two frames.
+// time while typed commands come in on stdin (click NAME, click LIST ROW [COLUMN] [image], focus NAME, focus LIST ROW,
+// show, wait SECONDS, quit); each is run between two frames.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using TMPro;
 using UnityEngine;
@@ -81,6 +82,34 @@ static class Program
         return true;
     }
 
+    // focus LIST ROW: the list's row object (one per list, refilled per row) with the row's accessibility element.
+    static GameObject RowElement(string[] words)
+    {
+        GameObject list = words.Length == 2 ? EngineLoop.Find(words[0]) : null;
+        var servers = list == null ? null : list.GetComponent<Endgame.ListView>();
+        var results = list == null ? null : list.GetComponent<EndgameResultList.ListView>();
+        int row;
+        if ((servers == null && results == null) || !int.TryParse(words[1], out row)) return null;
+        Transform found = list.transform.Find("Row");
+        GameObject go = found != null ? found.gameObject : new GameObject("Row");
+        go.transform.SetParent(list.transform, false);
+        if (servers != null)
+        {
+            var item = (go.GetComponent<ServerListItemAccessibility>() ?? go.AddComponent<ServerListItemAccessibility>());
+            item.listView = servers;
+            item.ServerName = servers.Items[row].Text;
+            item.Location = servers.Items[row].Location;
+            item.Distance = servers.Items[row].Distance;
+        }
+        else
+        {
+            var item = (go.GetComponent<ResultListItemAccessibility>() ?? go.AddComponent<ResultListItemAccessibility>());
+            item.listView = results;
+            item.subItemTexts = results.Items[row].SubItems.Select(s => s.Text).ToArray();
+        }
+        return go;
+    }
+
     static string[] Rows(GameObject go)
     {
         var servers = go.GetComponent<Endgame.ListView>();
@@ -113,7 +142,7 @@ static class Program
                         foreach (string row in Rows(go)) Console.WriteLine(go.name + " " + row);
                 break;
             case "focus":
-                UAP_AccessibilityManager.Focus(EngineLoop.Find(rest));
+                UAP_AccessibilityManager.Focus(RowElement(rest.Split(' ')) ?? EngineLoop.Find(rest));
                 break;
             case "click":
                 if (ClickList(rest.Split(' '))) break;

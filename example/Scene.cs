@@ -30,7 +30,10 @@ static class Scene
         app.SetActive(false);
         app.AddComponent<ServerMessageDialog>();
         GaugePage(app);
-        Menu(app);
+        // The menu is a root of its own: a delete dialog hides the page root (App), not the menu.
+        var menu = new GameObject("Menu");
+        menu.SetActive(false);
+        Menu(menu);
         AccountPage(app);
         AboutPage(app);
         ResultsPage(app);
@@ -40,6 +43,7 @@ static class Scene
 
         boot.SetActive(true);
         app.SetActive(true);
+        menu.SetActive(true);
     }
 
     static void GaugePage(GameObject app)
@@ -50,7 +54,6 @@ static class Scene
 
         var back = Button("GaugeBack", page);
         back.AddComponent<GaugeBackButton>();
-        back.AddComponent<BackButtonAccessibility>();
         var share = Button("Share", page);
         share.AddComponent<ShareButton>();
         share.AddComponent<GaugeShareButton>();
@@ -134,9 +137,10 @@ static class Scene
         Button("Account", app).AddComponent<AccountButton>().gameObject.AddComponent<MenuButtonAccessibility>();
         Button("About", app).AddComponent<AboutButton>().gameObject.AddComponent<AboutJalvevanButtonAccessibility>();
         Button("ResultsButton", app).AddComponent<ResultsButton>().gameObject.AddComponent<ResultHistoryButtonAccessibility>();
-        Button("Back", app).AddComponent<BackButton>();
-        Button("DeleteAll", app).AddComponent<DeleteAllButton>();
-        Button("DownloadCSV", app).AddComponent<DownloadCSVButton>();
+        // One accessible back element serves every page: menu back, server selection back and test cancel.
+        Button("Back", app).AddComponent<BackButton>().gameObject.AddComponent<BackButtonAccessibility>();
+        Hidden(Button("DeleteAll", app)).AddComponent<DeleteAllButton>();
+        Hidden(Button("DownloadCSV", app)).AddComponent<DownloadCSVButton>();
         Obj("Logo", app).AddComponent<JalveVanLogoLabel>();
     }
 
@@ -181,6 +185,7 @@ static class Scene
         var view = page.AddComponent<ResultListView>();
         view.ListView = Obj("ResultList", page).AddComponent<EndgameResultList.ListView>();
         view.ListView.Size = new Vector2(790, 600);
+        for (int i = 0; i < 4; i++) Obj("ResultColumn" + i, view.ListView.gameObject).AddComponent<ResultListColumnAccessibility>().columnIndex = i;
         view.Header = Obj("Header", page);
         view.Header.AddComponent<ResultHistoryHeaderAccessibility>();
         Figure("HeaderPing", view.Header, ProgressListener.TestEvent.Latency);
@@ -224,6 +229,7 @@ static class Scene
         Text("ServerSelectionTitle", page, "Change Server");
         var list = page.AddComponent<ServerSelectionList>();
         list.ListView = Obj("ServerList", page).AddComponent<Endgame.ListView>();
+        Obj("ServerColumn", list.ListView.gameObject).AddComponent<ServerListColumnAccessibility>();
         list.Icon = new Sprite("star");
         list.IconFilled = new Sprite("star-filled");
         var auto = Button("SelectAutomatically", page);
@@ -331,6 +337,14 @@ static class Scene
         go.AddComponent<BoxCollider>();
         go.AddComponent<SpriteRenderer>().sprite = new Sprite(name);
         return go;
+    }
+
+    // A button the scene saves faded out, with its collider off, until its page shows it.
+    static GameObject Hidden(GameObject button)
+    {
+        button.GetComponent<BoxCollider>().enabled = false;
+        button.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+        return button;
     }
 
     static GameObject Link(string name, GameObject parent, string text, string url)

@@ -223,7 +223,7 @@ partial class libooklasuitePINVOKE {
       long duration = Math.Max(1, (int)Get<ushort>(cfg, "testDuration")) * 1000000L;
       var socks = Enumerable.Range(0, conns).Select(i => Open(id, host, port, 10)).ToList();
       Obj loss = config.ContainsKey("packetLoss") ? (Obj)config["packetLoss"] : null;
-      if (!upload && loss != null) PacketLoss(loss, host, port);
+      Thread lossSender = !upload && loss != null ? PacketLoss(loss, host, port) : null;
       long total = 0, serverBytes = 0, serverMicros = 0;
       var sw = Stopwatch.StartNew();
       Func<long> micros = () => sw.ElapsedTicks * 1000000L / Stopwatch.Frequency;
@@ -262,6 +262,7 @@ partial class libooklasuitePINVOKE {
         throw e.InnerException;
       }
       long bytes = Interlocked.Read(ref total), elapsed = Math.Min(micros(), duration);
+      if (lossSender != null) lossSender.Join(); // the download's sent count is the final one
       Obj client = ThroughputReading(bytes, elapsed, conns), final = client;
       client["m_measureMethod"] = (int)BandwidthMeasureMethod.BandwidthMeasureMethodClient;
       if (upload && serverMicros > 0) {
@@ -283,7 +284,7 @@ partial class libooklasuitePINVOKE {
     /// Sends the configured number of datagrams, spaced by the configured delay, and counts the
     /// echoes until the suite is cancelled or a minute has passed.
     /// </summary>
-    void PacketLoss(Obj loss, string host, int port) {
+    Thread PacketLoss(Obj loss, string host, int port) {
       int count = Get<int>(loss, "numPings");
       long delay = Get<long>(loss, "packetLossDelay");
       var udp = new UdpClient(host, port);
@@ -299,14 +300,16 @@ partial class libooklasuitePINVOKE {
         }
         udp.Close();
       }) { IsBackground = true }.Start();
-      new Thread(() => {
+      var sender = new Thread(() => {
         for (int i = 0; i < count && live(); i++) {
           byte[] b = Encoding.ASCII.GetBytes("PL " + i);
-          udp.Send(b, b.Length);
+          try { udp.Send(b, b.Length); } catch (Exception) { } // refused (server gone): counted as lost
           Interlocked.Increment(ref lossSent);
           Thread.Sleep(TimeSpan.FromTicks(delay * 10));
         }
-      }) { IsBackground = true }.Start();
+      }) { IsBackground = true };
+      sender.Start();
+      return sender;
     }
 
     Obj LatencyReading(LatencyMethod method, List<long> pings, Stopwatch sw) {

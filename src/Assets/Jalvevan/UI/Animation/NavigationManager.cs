@@ -37,7 +37,8 @@ namespace Assets.Jalvevan.UI.Animation
 		}
 
 		/// <summary>
-		/// The next page is active before the callbacks run, so they can fill it from the context.
+		/// The next page is active before the callbacks run, so they can fill it from the context;
+		/// the previous page is hidden after them, so they can still reset it.
 		/// </summary>
 		public static void TransitionTo(string name, object context)
 		{
@@ -49,14 +50,14 @@ namespace Assets.Jalvevan.UI.Animation
 			string previous = history.Count > 0 ? history.Peek() : null;
 			if (previous != name)
 			{
-				if (previous != null)
-				{
-					pages[previous].SetActive(false);
-				}
 				history.Push(name);
 				pages[name].SetActive(true);
 			}
 			notify(previous, name, context);
+			if (previous != null && previous != name)
+			{
+				pages[previous].SetActive(false);
+			}
 		}
 
 		public static void Back()
