@@ -42,10 +42,8 @@ public abstract class DeleteButtonBase : ButtonBase, IPointerClickHandler
 
 		del.accept += () =>
 		{
-			// Shown again first, so the buttons under the root follow the page change the delete
-			// makes.
-			currentPage.transform.root.gameObject.SetActive(true);
 			onDeleteClicked(currentPage);
+			currentPage.transform.root.gameObject.SetActive(true);
 		};
 		del.cancel += () =>
 		{
