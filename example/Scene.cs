@@ -12,7 +12,7 @@ using jalvevan.ui.results;
 using TMPro;
 using UnityEngine;
 
-static class Scene
+public static class Scene
 {
     public static void Build(string configUrl)
     {

@@ -8,7 +8,7 @@ using Xunit;
 public class ObfuscatorTests
 {
     // Undoes the running XOR (the upload format) and the gzip, to check what encode produced.
-    static string Decode(string seed, string encoded)
+    internal static string Decode(string seed, string encoded)
     {
         byte[] data = Convert.FromBase64String(encoded);
         byte[] plain = new byte[data.Length];
