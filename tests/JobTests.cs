@@ -356,6 +356,7 @@ public class JobTests
         var list = f.Find("ServerList").GetComponent<Endgame.ListView>();
         try
         {
+            Assert.True(f.RunUntil(() => list.Items.Count == 3, 5));
             list.Click(1, 0, true);
             Assert.Equal("102", f.Db.Table<FavoriteServer>().Single().IdField);
             Assert.Equal("icon_filled", list.Items[1].ImageKey);

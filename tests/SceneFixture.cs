@@ -278,15 +278,21 @@ public sealed class SceneFixture : IDisposable
     }
 
     // Clears favourite and manual choice as the auto-select button does, and waits for the new selection.
-    public settingsServersServer AutoSelect()
+    public bool TryAutoSelect()
     {
         Home();
         int mark = Log.Mark;
         GlobalTestConfiguration.Instance.SetFavoriteServer(null);
         GlobalTestConfiguration.Instance.SetSelectedServer(null);
         MessageKit.post(ServerSelectionEvent.AUTO_SELECT);
-        Assert.True(RunUntil(() => Log.Since(mark).Contains("setting server"), 20), "no server selected");
+        bool selected = RunUntil(() => Log.Since(mark).Contains("setting server"), 10);
         Run(0.6);
+        return selected;
+    }
+
+    public settingsServersServer AutoSelect()
+    {
+        Assert.True(TryAutoSelect(), "no server selected");
         return GlobalTestConfiguration.Instance.GetCurrentServer();
     }
 

@@ -16,7 +16,9 @@ using Jalvevan.ResultHash;
 using Jalvevan.Server;
 using Jalvevan.Server.Config;
 using Jalvevan.Server.Config.Generated;
+using Jalvevan.SharedSuite;
 using Jalvevan.Store.DataModel;
+using Prime31.MessageKit;
 using TMPro;
 using UnityEngine;
 using Xunit;
@@ -144,6 +146,30 @@ public class SceneRuleTests
         EngineLoop.Focus(true);
         Assert.True(f.RunUntil(() => f.Log.Since(mark).Contains("setting server"), 20), "no new selection after 20 minutes");
         Assert.Contains("findServerSuccess", f.Log.Since(mark));
+    }
+
+    [Fact]
+    public void Cancel_DuringTheDownloadStillLetsTheServerBeSelectedAutomaticallyAgain()
+    {
+        f.Home();
+        bool downloading = false, selected = false;
+        Action<TestRunner> started = runner => runner.addStartHandler((evt, suite) => downloading |= evt == ProgressListener.TestEvent.Download);
+        MessageKit<TestRunner>.addObserver(Events.Test_Started, started);
+        try
+        {
+            f.Click("Go");
+            Assert.True(f.RunUntil(() => downloading && f.Shown("GaugeBack"), 30), "download never started");
+            f.Click("GaugeBack");
+            f.Run(1);
+            selected = f.TryAutoSelect();
+        }
+        finally
+        {
+            MessageKit<TestRunner>.removeObserver(Events.Test_Started, started);
+            // A finished test frees the selection for the tests after this one.
+            if (!selected) f.SpeedTest(true);
+        }
+        Assert.True(selected, "no new selection after the cancel");
     }
 
     JSONResult Pending(string exceptions, bool download)
