@@ -75,7 +75,8 @@ public sealed class Servers : IDisposable
     }
 }
 
-// stdout, kept in memory (and in console.log beside the data) for the lines the program and its stand-ins print.
+// stdout, kept in memory (and in console.log in the data folder while the tests run) for the lines the program and its
+// stand-ins print.
 public sealed class Log : TextWriter
 {
     readonly StringBuilder text = new StringBuilder();
@@ -342,5 +343,7 @@ public sealed class SceneFixture : IDisposable
         Console.SetOut(console);
         Main.Dispose();
         Alt.Dispose();
+        foreach (string dir in new[] { Data, Data + "-next" })
+            try { if (Directory.Exists(dir)) Directory.Delete(dir, true); } catch (Exception) { }
     }
 }

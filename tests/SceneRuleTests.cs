@@ -197,9 +197,9 @@ public class SceneRuleTests
             for (int i = 1; i <= 4; i++)
             {
                 handler.UploadFromLocalStore(ResultUploadHandler.MAX_UPLOAD_RESULTS);
-                Func<JSONResult> row = () => f.Db.Find<JSONResult>(json.Id);
-                f.RunUntil(() => row() == null || row().NumFailures == i, 10);
-                counts.Add(row() == null ? 0 : row().NumFailures);
+                Func<int> failures = () => { JSONResult row = f.Db.Find<JSONResult>(json.Id); return row == null ? 0 : row.NumFailures; };
+                f.RunUntil(() => failures() == i % 4, 10);
+                counts.Add(failures());
             }
         }
         finally
