@@ -42,7 +42,8 @@ public class JobTests
 
         settingsServers servers = null;
         new ServerConfigRetriever((c, o, s, t, p, u) => servers = s, e => Assert.True(false, e))
-            .Retrieve(null, "file://" + SceneFixture.Settings, null);
+            .Retrieve(null, "file:///" + SceneFixture.Settings, null); // the retriever drops "file:///" and reads the rest as the path
+
         Assert.Equal(new[] { "101", "102", "103" }, servers.server.Select(s => s.id));
     }
 

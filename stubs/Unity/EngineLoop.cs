@@ -315,9 +315,9 @@ namespace UnityEngine
         static bool Serializable(Type t)
         {
             if (t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)) return true;
+            if (typeof(Delegate).IsAssignableFrom(t)) return true; // a callback wired in the inspector
             if (t.IsArray) return Serializable(t.GetElementType());
             if (t.IsGenericType) return t.GetGenericTypeDefinition() == typeof(List<>) && Serializable(t.GetGenericArguments()[0]);
-            if (typeof(Delegate).IsAssignableFrom(t)) return false;
             return (t.IsValueType && t.Namespace == "UnityEngine") || t.IsSerializable;
         }
 
@@ -326,6 +326,9 @@ namespace UnityEngine
             Object mapped;
             if (v == null) return null;
             if (v is Object) return map.TryGetValue((Object)v, out mapped) ? mapped : v;
+            var callback = v as Delegate;
+            if (callback != null && callback.Target is Object && map.TryGetValue((Object)callback.Target, out mapped))
+                return Delegate.CreateDelegate(callback.GetType(), mapped, callback.Method);
             var arr = v as Array;
             if (arr != null)
             {

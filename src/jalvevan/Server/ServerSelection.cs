@@ -59,6 +59,8 @@ namespace Jalvevan.Server
 			GlobalTestConfiguration.Instance.SettingsConfigChanged += configChanged;
 			MessageKit<TestRunner>.addObserver (10, addHandlers); 
 			MessageKit.addObserver (15, resetAutoSelection);
+			// A cancelled test removes the runner's handlers before its upload ends or errors.
+			MessageKit.addObserver (Events.Cancel_Test, testCancelled);
 			NavigationManager.AddTransitionCallback (onTransition);
 
 			// initial state
@@ -201,6 +203,10 @@ namespace Jalvevan.Server
 			runner.addErrorHandler (errorHandler);
 		}
 
+		private void testCancelled() {
+			isTestInProgress = false;
+		}
+
 		private void errorHandler(TestEvent evt, Jalvevan.SharedSuite.Generated.Suite suite, JalvevanEngineException ex) {
 			isTestInProgress = false;
 		}
@@ -339,6 +345,7 @@ namespace Jalvevan.Server
 			GlobalTestConfiguration.Instance.SettingsConfigChanged -= configChanged;
 			MessageKit<TestRunner>.removeObserver (10, addHandlers); 
 			MessageKit.removeObserver (15, resetAutoSelection);
+			MessageKit.removeObserver (Events.Cancel_Test, testCancelled);
 
 			if (serverMeasurer != null) {
 				serverMeasurer.Cancel ();
