@@ -95,6 +95,14 @@ public sealed class SpeedRun
     public readonly List<int> Codes = new List<int>();
     public readonly List<string> LiveFigures = new List<string>();
     public readonly List<float> NeedleAngles = new List<float>();
+    // The runner, its start, end and error handler calls ("start Latency", "end Latency", ...) and "finished" where
+    // Test_Finished is posted; each end handler's reading (latency, then bandwidth).
+    public TestRunner Runner;
+    public readonly List<string> Stages = new List<string>();
+    public readonly List<long> Ends = new List<long>();
+    // Which of the Go, Account (menu) and Share accessibility elements were active, as "Go Account Share" with "-" for an
+    // inactive one: before the click, then at each change until Test_Finished.
+    public readonly List<string> Accessible = new List<string>();
     public int Mark;
     public string Log, Ping, Download, Upload;
     public bool ShareShown;
@@ -311,13 +319,30 @@ public sealed class SceneFixture : IDisposable
         using (var watch = new Watch(Events.Connecting, Events.Test_Prepared, Events.Start_Latency_Test, ApplicationEvent.EndConnectingCircle,
             Events.Testing_Start, Events.Test_Finished))
         {
-            Action<TestRunner> started = t => watch.Add(Events.Test_Started);
+            Action<string> stage = s => { lock (r.Stages) r.Stages.Add(s); };
+            Action<TestRunner> started = t =>
+            {
+                watch.Add(Events.Test_Started);
+                r.Runner = t;
+                t.addStartHandler((e, suite) => stage("start " + e));
+                t.addEndHandler((e, suite, reading, c) => { lock (r.Stages) r.Ends.Add(e == ProgressListener.TestEvent.Latency ? reading.latency : reading.bandwidth); stage("end " + e); });
+                t.addErrorHandler((e, suite, x) => stage("error " + e));
+            };
+            Action finished = () => stage("finished");
             MessageKit<TestRunner>.addObserver(Events.Test_Started, started);
+            MessageKit.addObserver(Events.Test_Finished, finished);
+            Action accessible = () =>
+            {
+                string now = string.Join(" ", new[] { "Go", "Account", "Share" }.Select(n => Find(n).GetComponent<UAP_BaseElement>().IsElementActive() ? n : "-"));
+                if (r.Accessible.LastOrDefault() != now) r.Accessible.Add(now);
+            };
             Transform needle = Find("NeedlePivot").transform;
             TMP_Text speed = Find("SpeedValue").GetComponent<TMP_Text>();
+            accessible();
             Click("Go");
             bool done = RunUntil(() =>
             {
+                accessible();
                 r.NeedleAngles.Add(needle.localEulerAngles.z);
                 r.LiveFigures.Add(speed.text);
                 return watch.Has(Events.Test_Finished) && Db.Table<JalvevanResult>().Count() > stored;
@@ -325,6 +350,7 @@ public sealed class SceneFixture : IDisposable
             Run(1);
             RunUntil(() => r.Posted != null, 10);
             MessageKit<TestRunner>.removeObserver(Events.Test_Started, started);
+            MessageKit.removeObserver(Events.Test_Finished, finished);
             MessageKit<JSONResult>.removeObserver(ResultDataCollectorEvent.COMPLETED, posted);
             lock (watch.Seen) r.Codes.AddRange(watch.Seen);
             Assert.True(done, "the test did not finish and store a result:\n" + Log.Since(r.Mark));

@@ -1,13 +1,15 @@
-// The rules, branches and error paths the jobs rest on, checked on the live scene: config parsing as retrieved over
-// HTTP, the notice's 3-day rule, the refresh timer, upload failures and the uploaded JSON, the server list's guards,
-// navigation history, the message flow of a test, and localisation.
+// The rules, branches and error paths the jobs rest on, checked on the live scene: config parsing and retries as retrieved
+// over HTTP, the notice's 3-day rule, the refresh timer, upload failures and the uploaded JSON, the server list's guards,
+// navigation history, the message flow and stage order of a test, the accessibility elements it hides, and localisation.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Assets.Jalvevan.UI.Animation;
 using Assets.Jalvevan.Util;
@@ -31,13 +33,14 @@ public class SceneRuleTests
 
     static GlobalTestConfiguration Config { get { return GlobalTestConfiguration.Instance; } }
 
-    // A loopback HTTP endpoint answering every request with reply, keeping each request's X-Cache-Id and body.
+    // A loopback HTTP endpoint answering every request with reply, keeping each request's X-Cache-Id and body; the n-th
+    // request gets the n-th of statuses (the last one from then on), 200 when none are given.
     sealed class Endpoint : IDisposable
     {
         readonly HttpListener listener = new HttpListener();
         public readonly string Url = "http://127.0.0.1:" + Servers.FreePort() + "/";
         public readonly List<KeyValuePair<string, string>> Requests = new List<KeyValuePair<string, string>>();
-        public Endpoint(string reply)
+        public Endpoint(string reply, params int[] statuses)
         {
             listener.Prefixes.Add(Url);
             listener.Start();
@@ -49,7 +52,9 @@ public class SceneRuleTests
                     {
                         HttpListenerContext c = listener.GetContext();
                         string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-                        lock (Requests) Requests.Add(new KeyValuePair<string, string>(c.Request.Headers["X-Cache-Id"], body));
+                        int n;
+                        lock (Requests) { Requests.Add(new KeyValuePair<string, string>(c.Request.Headers["X-Cache-Id"], body)); n = Requests.Count - 1; }
+                        if (statuses.Length > 0) c.Response.StatusCode = statuses[Math.Min(n, statuses.Length - 1)];
                         byte[] bytes = Encoding.UTF8.GetBytes(reply);
                         c.Response.ContentLength64 = bytes.Length;
                         c.Response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -98,6 +103,33 @@ public class SceneRuleTests
     {
         object[] got = Retrieve("<settings><client ip=");
         Assert.IsType<string>(Assert.Single(got));
+    }
+
+    [Fact]
+    public void Config_EachFailedTryIsReportedAndRetriedAfter1ThenThreeSecondsUntilItSucceedsAndCancelStopsTheRetries()
+    {
+        var calls = new List<KeyValuePair<double, object>>();
+        var clock = Stopwatch.StartNew();
+        Action<object> call = x => calls.Add(new KeyValuePair<double, object>(clock.Elapsed.TotalSeconds, x));
+        var retriever = new ServerConfigRetriever((c, o, s, t, p, u) => call(s), e => call(e));
+        var behaviour = f.Find("Bootstrap").GetComponent<Bootstrap>();
+        using (var endpoint = new Endpoint("<settings><servers><server id=\"7\" host=\"h:1\" name=\"Seven\" /></servers></settings>", 503, 503, 200, 503))
+        {
+            retriever.Retrieve(behaviour, endpoint.Url + "config", null);
+            Assert.True(f.RunUntil(() => calls.Count == 3, 10), "no success after two failures");
+            Assert.Equal(new object[] { "503 Service Unavailable", "503 Service Unavailable" }, calls.Take(2).Select(c => c.Value));
+            Assert.Equal("7", ((settingsServers)calls[2].Value).server.Single().id);
+            double first = calls[1].Key - calls[0].Key, second = calls[2].Key - calls[1].Key;
+            Assert.True(first > 0.9 && first < 1.8 && second > 2.9 && second < 3.8, "waited " + first + " s, then " + second + " s");
+
+            // A failure starts the 1 s wait; a cancel in it leaves no further try or callback.
+            retriever.Retrieve(behaviour, endpoint.Url + "config", null);
+            Assert.True(f.RunUntil(() => calls.Count == 4, 5), "no failure");
+            retriever.Cancel();
+            f.Run(1.5);
+            Assert.Equal(4, calls.Count);
+            Assert.Equal(4, endpoint.Requests.Count);
+        }
     }
 
     [Fact]
@@ -304,6 +336,31 @@ public class SceneRuleTests
     {
         Assert.Equal(new[] { Events.Connecting, Events.Test_Prepared, Events.Start_Latency_Test, ApplicationEvent.EndConnectingCircle,
             Events.Testing_Start, Events.Test_Started, Events.Test_Finished }, f.SpeedTest().Codes);
+    }
+
+    [Fact]
+    public void StageOrder_TheRunnersHandlersSeeLatencyDownloadUploadEachEndingOnItsMeasuredValueAndNothingAfterCancelStage()
+    {
+        SpeedRun r = f.SpeedTest();
+        string[] order = { "start Start", "start Latency", "end Latency", "start Download", "end Download", "start Upload", "end Upload", "finished" };
+        Assert.Equal(order, r.Stages);
+        Assert.Equal(new[] { r.Stored.Latency, r.Stored.Download, r.Stored.Upload }, r.Ends);
+        Assert.All(r.Ends, v => Assert.True(v > 0));
+
+        // GaugeAnim cancelled the runner before posting Test_Finished: the engine's error for a stage past the last one
+        // reaches no handler.
+        r.Runner.StartNextStage();
+        f.Run(0.5);
+        Assert.Equal(order, r.Stages);
+    }
+
+    [Fact]
+    public void Accessibility_GoHidesWhileATestRunsTheMenuUntilItFinishesAndShareUntilItIsShown()
+    {
+        SpeedRun r = f.SpeedTest();
+        Func<int, string> changes = i => Regex.Replace(string.Concat(r.Accessible.Select(s => s.Split(' ')[i] == "-" ? 0 : 1)), @"(.)\1+", "$1");
+        Assert.True(changes(0) == "101" && changes(1) == "101" && changes(2) == "01", string.Join(" | ", r.Accessible));
+        Assert.Contains("- - Share", r.Accessible);
     }
 
     [Fact]
