@@ -64,14 +64,7 @@ partial class libooklasuitePINVOKE {
   }
 
   static string Json(object v) {
-    if (v == null) return "null";
-    if (v is string) return "\"" + ((string)v).Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
-    if (v is bool) return (bool)v ? "true" : "false";
-    var d = v as IDictionary<string, object>;
-    if (d != null) return "{" + string.Join(",", d.Select(p => Json(p.Key) + ":" + Json(p.Value)).ToArray()) + "}";
-    var l = v as System.Collections.IEnumerable;
-    if (l != null) return "[" + string.Join(",", l.Cast<object>().Select(Json).ToArray()) + "]";
-    return Convert.ToString(v, CultureInfo.InvariantCulture);
+    return new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(v);
   }
 
   /// <summary>
