@@ -5,26 +5,24 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
 
 namespace Jalvevan.SharedSuite {
     /// <summary>
-    /// Every request and session shares one HttpClient, so each create call resets the shared
-    /// Timeout.
+    /// Every request and session shares one HttpClient, and each request keeps its own timeout.
     /// </summary>
     class HttpFactory : IFactory {
         private List<HttpRequest> httpRequests = new List<HttpRequest>();
         private List<HttpSession> httpSessions = new List<HttpSession>();
-        private HttpClient client = new HttpClient();
+        private static HttpClient client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
 
         public override IRequest createRequest(IEventHandler eventHandler, long timeout) {
-            client.Timeout = TimeSpan.FromMilliseconds(timeout);
             HttpRequest httpRequest = new HttpRequest(eventHandler, client, timeout);
             httpRequests.Add(httpRequest);
             return httpRequest;
         }
 
         public override ISession createSession(IEventHandler eventHandler, long timeout) {
-            client.Timeout = TimeSpan.FromMilliseconds(timeout);
             HttpSession httpSession = new HttpSession(client, eventHandler, timeout);
             httpSessions.Add(httpSession);
             return httpSession;
@@ -38,10 +36,12 @@ namespace Jalvevan.SharedSuite {
         private string uri;
         private string postContent;
         private string postContentType;
+        private long timeout;
 
         public HttpRequest(IEventHandler eventHandler, HttpClient client, long timeout) {
             this.client = client;
             this.eventHandler = eventHandler;
+            this.timeout = timeout;
             // Runs for every request on the shared client.
             WWWUtil.SetUserAgent(client);
         }
@@ -50,13 +50,14 @@ namespace Jalvevan.SharedSuite {
         {
             try {
                 HttpResponseMessage response = null;
+                CancellationToken token = new CancellationTokenSource(TimeSpan.FromMilliseconds(timeout)).Token;
                 if (method == HttpMethod.Get) {
-                    // Blocks the calling thread until the response or a failure arrives.
-                    response = client.GetAsync(uri).Result;
+                    // Blocks the calling thread until the response, a failure or the timeout.
+                    response = client.GetAsync(uri, token).Result;
                 } else if (method == HttpMethod.Post) {
                     HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, uri);
                     request.Content = new StringContent(postContent, Encoding.UTF8, postContentType);
-                    response = client.SendAsync(request).Result;
+                    response = client.SendAsync(request, token).Result;
                 }
                 if (eventHandler != null) {
                     eventHandler.onComplete(getUuid(), new HttpResponse(response, null));
@@ -67,7 +68,7 @@ namespace Jalvevan.SharedSuite {
                 }
             } catch (AggregateException e) {
                 if (eventHandler != null) {
-                    eventHandler.onComplete(getUuid(), new HttpResponse(null, e.InnerException as HttpRequestException));
+                    eventHandler.onComplete(getUuid(), new HttpResponse(null, e.InnerException as HttpRequestException ?? new HttpRequestException(e.InnerException.Message, e.InnerException)));
                 }
             }
         }
@@ -131,8 +132,9 @@ namespace Jalvevan.SharedSuite {
             if (response == null || response.Content == null || response.Content.Headers == null) {
                 return "";
             }
-            // Returns the first Content-Type value.
-            return response.Content.Headers.GetValues("Content-Type").FirstOrDefault();
+            // Returns the first Content-Type value, or "" when the reply has none.
+            IEnumerable<string> values;
+            return response.Content.Headers.TryGetValues("Content-Type", out values) ? values.FirstOrDefault() : "";
         }
 
         public override Error error() {

@@ -204,10 +204,10 @@ namespace Jalvevan.SharedSuite
                 }
             }
 
-            // When useMonotonicClock is off, the suite gets the mock clock type.
+            // When useMonotonicClock is off, the suite times with the system clock.
             var clock = new SystemClock();
             var suiteClock = new Jalvevan.SharedSuite.Generated.SuiteClock(
-                config.useMonotonicClock ? ThroughputClockType.Clock_Monotonic : ThroughputClockType.Clock_Mock,
+                config.useMonotonicClock ? ThroughputClockType.Clock_Monotonic : ThroughputClockType.CLOCK_NOFIX_SYSTEM,
                 clock);
 
             var socketFactory = new SocketFactory();

@@ -45,8 +45,9 @@ namespace System.Collections.Concurrent
 				rwl.EnterWriteLock();
 				try
 				{
-					// Dictionary.Add throws ArgumentException on a duplicate key, and that
-					// exception is not caught here.
+					// A key that is already present is left as it is.
+					if (internalDict.ContainsKey(key))
+						return false;
 					internalDict.Add(key, value);
 					return true;
 				}
@@ -83,7 +84,7 @@ namespace System.Collections.Concurrent
 
 		IEnumerator System.Collections.IEnumerable.GetEnumerator()
 		{
-			return (System.Collections.IEnumerator) internalDict.GetEnumerator();
+			return GetEnumerator();
 		}
 	}
 }

@@ -146,8 +146,8 @@ public class AddressResolutionReport : IDisposable {
         if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       } 
       get {
-        // Each read creates a new owning Error wrapper, which the caller should dispose.
-        Error ret = new Error(libooklasuitePINVOKE.AddressResolutionReport_ReportEntry_error_get(swigCPtr), true);
+        // Each read creates a new Error wrapper that does not own the entry's error.
+        Error ret = new Error(libooklasuitePINVOKE.AddressResolutionReport_ReportEntry_error_get(swigCPtr), false);
         if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
         return ret;
       } 

@@ -281,9 +281,9 @@ namespace Jalvevan.SharedSuite.Generated {
 
     private ConnectionStrategyConfig getitem(ConnectionStrategyConfig.Scope key) {
       IntPtr cPtr = libooklasuitePINVOKE.ConnectionStrategyMap_getitem(swigCPtr, (int)key);
-      // Every read wraps the pointer in a new owning wrapper, so two reads of the same key give
-      // distinct objects.
-      ConnectionStrategyConfig ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStrategyConfig(cPtr, true);
+      // Every read wraps the pointer in a new wrapper, so two reads of the same key give distinct
+      // objects. The value stays with the map, so the wrapper does not own it.
+      ConnectionStrategyConfig ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStrategyConfig(cPtr, false);
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }

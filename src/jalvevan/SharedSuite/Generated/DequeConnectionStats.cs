@@ -98,16 +98,16 @@ namespace Jalvevan.SharedSuite.Generated {
     }
 
     public ConnectionStats front() {
-      // Whatever pointer comes back is wrapped as an owning ConnectionStats, and a zero pointer
+      // The element stays with the deque, so the wrapper does not own it, and a zero pointer
       // gives null. Nothing here checks for an empty deque first.
       IntPtr cPtr = libooklasuitePINVOKE.DequeConnectionStats_front(swigCPtr);
-      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, true);
+      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, false);
       return ret;
     }
 
     public ConnectionStats back() {
       IntPtr cPtr = libooklasuitePINVOKE.DequeConnectionStats_back(swigCPtr);
-      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, true);
+      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, false);
       return ret;
     }
 
@@ -136,7 +136,7 @@ namespace Jalvevan.SharedSuite.Generated {
     public ConnectionStats getitem(int i) {
       // Native errors for index i are rethrown after the call, and a zero pointer gives null.
       IntPtr cPtr = libooklasuitePINVOKE.DequeConnectionStats_getitem(swigCPtr, i);
-      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, true);
+      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, false);
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -157,6 +157,7 @@ namespace Jalvevan.SharedSuite.Generated {
     public DequeConnectionStats getslice(int i, int j) {
       // The slice comes back as a new deque that owns its native memory.
       DequeConnectionStats ret = new DequeConnectionStats(libooklasuitePINVOKE.DequeConnectionStats_getslice(swigCPtr, i, j), true);
+      if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
 

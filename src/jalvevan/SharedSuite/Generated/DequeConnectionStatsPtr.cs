@@ -100,16 +100,16 @@ namespace Jalvevan.SharedSuite.Generated {
     }
 
     public ConnectionStats front() {
-      // Whatever pointer comes back is wrapped as an owning ConnectionStats, and a zero pointer
+      // The element stays with the deque, so the wrapper does not own it, and a zero pointer
       // gives null. Nothing here checks for an empty deque first.
       IntPtr cPtr = libooklasuitePINVOKE.DequeConnectionStatsPtr_front(swigCPtr);
-      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, true);
+      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, false);
       return ret;
     }
 
     public ConnectionStats back() {
       IntPtr cPtr = libooklasuitePINVOKE.DequeConnectionStatsPtr_back(swigCPtr);
-      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, true);
+      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, false);
       return ret;
     }
 
@@ -138,7 +138,7 @@ namespace Jalvevan.SharedSuite.Generated {
     public ConnectionStats getitem(int i) {
       // Native errors for index i are rethrown after the call, and a zero pointer gives null.
       IntPtr cPtr = libooklasuitePINVOKE.DequeConnectionStatsPtr_getitem(swigCPtr, i);
-      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, true);
+      ConnectionStats ret = (cPtr == IntPtr.Zero) ? null : new ConnectionStats(cPtr, false);
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -160,6 +160,7 @@ namespace Jalvevan.SharedSuite.Generated {
       // The slice comes back as a DequeConnectionStats that owns its native memory, not as this
       // type.
       DequeConnectionStats ret = new DequeConnectionStats(libooklasuitePINVOKE.DequeConnectionStatsPtr_getslice(swigCPtr, i, j), true);
+      if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
 

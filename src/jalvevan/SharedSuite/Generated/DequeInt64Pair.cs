@@ -161,6 +161,7 @@ public class DequeInt64Pair : IDisposable {
     IntPtr cPtr = libooklasuitePINVOKE.DequeInt64Pair_getslice(swigCPtr, i, j);
     // A slice is a new native deque, so this wrapper owns it and the caller should dispose it.
     DequeInt64Pair ret = new DequeInt64Pair(cPtr, true);
+    if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

@@ -161,6 +161,7 @@ public class DequeThroughputSample : IDisposable {
     // Owns the newly built native deque. It stays independent of this one's lifetime and needs its
     // own Dispose.
     DequeThroughputSample ret = new DequeThroughputSample(cPtr, true);
+    if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

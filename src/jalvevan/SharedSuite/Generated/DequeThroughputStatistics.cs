@@ -163,6 +163,7 @@ public class DequeThroughputStatistics : IDisposable {
     IntPtr cPtr = libooklasuitePINVOKE.DequeThroughputStatistics_getslice(swigCPtr, i, j);
     // The slice is a separate native deque owned by the returned wrapper. Dispose it when done.
     DequeThroughputStatistics ret = new DequeThroughputStatistics(cPtr, true);
+    if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

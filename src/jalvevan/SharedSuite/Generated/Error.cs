@@ -158,7 +158,7 @@ public class Error : IDisposable {
     } 
     get {
       IntPtr cPtr = libooklasuitePINVOKE.Error_cause_get(swigCPtr);
-      Error ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
+      Error ret = (cPtr == IntPtr.Zero) ? null : new Error(cPtr, false);
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

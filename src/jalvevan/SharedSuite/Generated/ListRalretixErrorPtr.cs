@@ -290,6 +290,7 @@ public class ListRalretixErrorPtr : IDisposable, global::System.Collections.Gene
     public void Reset() {
       currentIndex = -1;
       currentObject = null;
+      currentNode = collectionRef.First;
       if (collectionRef.Count != currentSize) {
         throw new InvalidOperationException("Collection modified.");
       }
@@ -346,7 +347,7 @@ public class ListRalretixErrorPtr : IDisposable, global::System.Collections.Gene
 
     /// <summary>
     /// Reads and writes go straight to the native element at iter. Each read builds a new Error
-    /// wrapper with the ownership flag true.
+    /// wrapper that does not own the element, which stays with the list.
     /// </summary>
     public Error Value {
       get {
@@ -450,7 +451,7 @@ public class ListRalretixErrorPtr : IDisposable, global::System.Collections.Gene
 
   private Error getItem(IntPtr iter) {
     IntPtr cPtr = libooklasuitePINVOKE.ListRalretixErrorPtr_getItem(swigCPtr, iter);
-    return (cPtr == IntPtr.Zero) ? null : new Error(cPtr, true);
+    return (cPtr == IntPtr.Zero) ? null : new Error(cPtr, false);
   }
 
   private void setItem(IntPtr iter, Error val) {

@@ -181,10 +181,10 @@ public class PingDetails : IDisposable {
       libooklasuitePINVOKE.PingDetails_error_set(swigCPtr, Error.getCPtr(value));
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
     } 
-    // Each read builds a separate Error with ownership true from the native return value, so
-    // dispose each one.
+    // Each read builds a separate Error wrapper that does not own the error, which stays with
+    // these details.
     get {
-      Error ret = new Error(libooklasuitePINVOKE.PingDetails_error_get(swigCPtr), true);
+      Error ret = new Error(libooklasuitePINVOKE.PingDetails_error_get(swigCPtr), false);
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
@@ -209,7 +209,7 @@ public class PingDetails : IDisposable {
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      Error ret = new Error(libooklasuitePINVOKE.PingDetails_tcpError_get(swigCPtr), true);
+      Error ret = new Error(libooklasuitePINVOKE.PingDetails_tcpError_get(swigCPtr), false);
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

@@ -164,8 +164,8 @@ public class Session : IDisposable {
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      // Each read creates a new owning wrapper, so dispose it after use.
-      SuiteConfig ret = new SuiteConfig(libooklasuitePINVOKE.Session_suite_get(swigCPtr), true);
+      // The config stays with the session, so the wrapper does not own it.
+      SuiteConfig ret = new SuiteConfig(libooklasuitePINVOKE.Session_suite_get(swigCPtr), false);
       if (libooklasuitePINVOKE.SWIGPendingException.Pending) throw libooklasuitePINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
