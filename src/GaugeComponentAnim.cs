@@ -116,5 +116,6 @@ public class GaugeComponentAnim : UnityEngine.MonoBehaviour {
         MessageKit.removeObserver(Events.Connecting, moveDownOnStart);
         MessageKit.removeObserver(Events.Test_Finished, gaugeEnd);
         MessageKit.removeObserver(Events.Test_Prepared, scaleUp);
+        MessageKit<Jalvevan.SharedSuite.TestRunner>.removeObserver(Events.Test_Started, addHandlers);
     }
 }

@@ -62,7 +62,7 @@ public class ServerSelectionIndicatorAnimation : UnityEngine.MonoBehaviour {
         if(evt == TestEvent.Upload)
         {
             showDots = false;
-            evt = TestEvent.Latency;
+            currentEvent = TestEvent.Latency;
             if (currentAnimations != null)
             {
                 stopAnimation();
@@ -201,5 +201,6 @@ public class ServerSelectionIndicatorAnimation : UnityEngine.MonoBehaviour {
 
     void OnDestroy () {
 		MessageKit<TestRunner>.removeObserver(Events.Test_Started, addHandlers);
+        MessageKit.removeObserver(Events.Test_Finished, animEnd);
 	}
 }

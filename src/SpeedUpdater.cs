@@ -131,10 +131,11 @@ public class SpeedUpdater : MonoBehaviour {
             stageTypeAnimated = stageType;
         }
 
-        // After a stage ends, the figure counts down every 0.2 s until it is at or below 0.1, then
-        // it reads 0.
+        // After a stage ends, one task counts the figure down every 0.2 s until it is at or below
+        // 0.1, then it reads 0.
         if (finishedStage)
         {
+            finishedStage = false;
             ActionTask.every(0.2f, null, act =>
             {
                 lastValue = Gauge.DecreaseFloat(lastValue);

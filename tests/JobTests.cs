@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Forms = System.Windows.Forms;
@@ -13,6 +14,7 @@ using Assets.Jalvevan.UI.Animation;
 using Jalvevan;
 using Jalvevan.Server.Config;
 using Jalvevan.Server.Config.Generated;
+using Jalvevan.SharedSuite;
 using Jalvevan.Store.DataModel;
 using Prime31.MessageKit;
 using TMPro;
@@ -93,6 +95,37 @@ public class JobTests
         Assert.Equal(stored.DownloadMbps.ToString("0.00"), r.Download);
         Assert.Equal(stored.UploadMbps.ToString("0.00"), r.Upload);
         Assert.True(r.ShareShown, "share button not shown");
+    }
+
+    [Fact]
+    public void SpeedTest_AfterTheLastStageTheFigureCountsDownOneStepEvery0_2Seconds()
+    {
+        f.Home();
+        TMP_Text speed = f.Find("SpeedValue").GetComponent<TMP_Text>();
+        var ended = new System.Diagnostics.Stopwatch();
+        var figures = new List<string>();
+        Action<TestRunner> started = t => t.addEndHandler((e, s, reading, c) => { if (e == ProgressListener.TestEvent.Upload) ended.Start(); });
+        MessageKit<TestRunner>.addObserver(Events.Test_Started, started);
+        var sampler = Prime31.ZestKit.ActionTask.every(0.001f, null, a => { if (ended.IsRunning && ended.Elapsed.TotalSeconds < 1) figures.Add(speed.text); });
+        f.SpeedTest(true);
+        sampler.stop();
+        MessageKit<TestRunner>.removeObserver(Events.Test_Started, started);
+        Assert.InRange(figures.Distinct().Count(), 2, 7);
+    }
+
+    // The observers of a MessageKit code (kit is MessageKit or MessageKit<T>) that belong to a destroyed component.
+    static IEnumerable<object> DestroyedObservers(Type kit, int code)
+    {
+        var table = (System.Collections.IDictionary)kit.GetField("observers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        return ((System.Collections.IEnumerable)table[code] ?? new object[0]).Cast<Delegate>().Select(d => d.Target).Where(t => t is MonoBehaviour && (MonoBehaviour)t == null);
+    }
+
+    [Fact]
+    public void SpeedTest_TheGaugeReplacedAfterATestLeavesNoObserverOnItsDestroyedParts()
+    {
+        f.SpeedTest();
+        f.Run(5.5);
+        Assert.Empty(DestroyedObservers(typeof(MessageKit<TestRunner>), Events.Test_Started).Concat(DestroyedObservers(typeof(MessageKit), Events.Test_Finished)));
     }
 
     [Fact]
