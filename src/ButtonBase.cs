@@ -30,8 +30,10 @@ public abstract class ButtonBase : MonoBehaviour
     protected void disable(float duration)
     {
         // The collider is turned off before the fade, so clicks stop at once. A button that is
-        // still fading in is left as it is.
-        if (!isEnabled() || (fadeTween != null && fadeTween.isRunning()))
+        // still fading in stops there, so its collider is never turned on.
+        if (fadeTween != null && fadeTween.isRunning())
+            fadeTween.stop();
+        else if (!isEnabled())
             return;
 
         gameObject.GetComponent<BoxCollider>().enabled = false;

@@ -30,8 +30,8 @@ public class EOTReadoutAccessibility : UAP_BaseElement_3D
     {
         MessageKit.addObserver(END_OF_TEST_ENTER, EnableLabel);
         MessageKit.addObserver(END_OF_TEST_EXIT, DisableLabel);
-        // The running flag is set when phase 1 starts and cleared only on restart. Until a
-        // restart, the results are reported as unavailable.
+        // The running flag is set when Go is tapped and cleared when the test finishes (code 5,
+        // also posted on cancel and error). Meanwhile, the results are reported as unavailable.
         MessageKit.addObserver(JALVEVAN_PHASE1_START, SetTestIsRunning);
         MessageKit.addObserver(JALVEVAN_RESTART, SetTestIsNotRunning);
     }

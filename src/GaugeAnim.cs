@@ -224,7 +224,7 @@ public class GaugeAnim : MonoBehaviour
 				{
 					fadeInOutThenGauge.setCompletionHandler((sct) =>
 					{
-						ActionTask.every(0.1f, null, (act) =>
+						tweens.Add(ActionTask.every(0.1f, null, (act) =>
 						{
 
 							if (latencyFinishedStage)
@@ -234,7 +234,7 @@ public class GaugeAnim : MonoBehaviour
                                 var gaugeCamera = GaugeNeedle.transform.parent.GetComponent<Camera>();
                                 gaugeCamera.enabled = true;
 							}
-						});
+						}));
 					});
 				}
 

@@ -111,4 +111,10 @@ public class GaugeBackButton : ButtonBase,IPointerClickHandler
         MessageKit.post(Events.Cancel_Test);
         testStarted = false;
     }
+
+    private void OnDestroy()
+    {
+        MessageKit<TestRunner>.removeObserver(Events.Test_Started, addHandlers);
+        MessageKit.removeObserver(Events.Disable_Back_Button, AccessibilityHook);
+    }
 }

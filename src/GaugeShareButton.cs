@@ -26,11 +26,7 @@ public class GaugeShareButton : ButtonBase
         // event before subscribing.
         if(GlobalTestConfiguration.Instance.GetResultPersistenceManager() == null)
         {
-            GlobalTestConfiguration.Instance.ResultPersistenceCreated += 
-                (ResultPersistenceManager mngr) =>
-            {
-                subscribeToSaved();
-            };
+            GlobalTestConfiguration.Instance.ResultPersistenceCreated += onPersistenceCreated;
         } else
         {
             subscribeToSaved();
@@ -46,6 +42,11 @@ public class GaugeShareButton : ButtonBase
         MessageKit.post(Events.Show_Menu_items);
     }
 
+    private void onPersistenceCreated(ResultPersistenceManager mngr)
+    {
+        subscribeToSaved();
+    }
+
     private void subscribeToSaved()
     {
         GlobalTestConfiguration.Instance.GetResultPersistenceManager().OnSaved += onSaved;
@@ -53,7 +54,8 @@ public class GaugeShareButton : ButtonBase
 
     private void unSubscribeToSaved()
     {
-        GlobalTestConfiguration.Instance.GetResultPersistenceManager().OnSaved -= onSaved;
+        if (GlobalTestConfiguration.Instance.GetResultPersistenceManager() != null)
+            GlobalTestConfiguration.Instance.GetResultPersistenceManager().OnSaved -= onSaved;
     }
     
     private void onSaved(JalvevanResult res)
@@ -83,6 +85,7 @@ public class GaugeShareButton : ButtonBase
 
     void OnDisable()
     {
+        GlobalTestConfiguration.Instance.ResultPersistenceCreated -= onPersistenceCreated;
         unSubscribeToSaved();
         MessageKit.removeObserver(Events.Connecting, disable);
         MessageKit.removeObserver(Events.Cancel_Test, disable);

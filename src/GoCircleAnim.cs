@@ -137,6 +137,7 @@ public class GoCircleAnim : MonoBehaviour , IPointerClickHandler{
         {
             circleAnim.stop(true, true);
             ZestKit.instance.removeTween(circleAnim);
+            Destroy(clone.GetComponent<MeshRenderer>().sharedMaterial);
             Destroy(clone);
         }
         

@@ -19,6 +19,10 @@ public class ServerMessageDialog : MonoBehaviour {
         GlobalTestConfiguration.Instance.SettingsClientChanged += onClientRetrieved;
     }
 
+    void OnDestroy () {
+        GlobalTestConfiguration.Instance.SettingsClientChanged -= onClientRetrieved;
+    }
+
      /// <summary>
      /// Runs each time the settings client changes. Both an empty message and a notice shown
      /// recently are skipped.

@@ -201,6 +201,6 @@ public class ServerSelectionIndicatorAnimation : UnityEngine.MonoBehaviour {
 
     void OnDestroy () {
 		MessageKit<TestRunner>.removeObserver(Events.Test_Started, addHandlers);
-        MessageKit.removeObserver(Events.Test_Finished, animEnd);
+		MessageKit.removeObserver(Events.Test_Finished, animEnd);
 	}
 }

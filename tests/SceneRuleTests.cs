@@ -165,6 +165,16 @@ public class SceneRuleTests
     }
 
     [Fact]
+    public void Notice_ADestroyedDialogNoLongerListensForTheSettingsClient()
+    {
+        var go = new GameObject("Notices");
+        var dialog = go.AddComponent<ServerMessageDialog>();
+        UnityEngine.Object.Destroy(go);
+        f.Frame();
+        Assert.DoesNotContain(Config.SettingsClientChanged.GetInvocationList(), d => ReferenceEquals(d.Target, dialog));
+    }
+
+    [Fact]
     public void AutoSelection_RefocusWithinTwentyMinutesKeepsTheServerAndAfterwardsSelectsAgain()
     {
         f.AutoSelect();
