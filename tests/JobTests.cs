@@ -98,19 +98,11 @@ public class JobTests
     }
 
     [Fact]
-    public void SpeedTest_AfterTheLastStageTheFigureCountsDownOneStepEvery0_2Seconds()
+    public void SpeedTest_AfterTheTestTheFigureCountsDownOneStepEvery0_2Seconds()
     {
-        f.Home();
-        TMP_Text speed = f.Find("SpeedValue").GetComponent<TMP_Text>();
-        var ended = new System.Diagnostics.Stopwatch();
-        var figures = new List<string>();
-        Action<TestRunner> started = t => t.addEndHandler((e, s, reading, c) => { if (e == ProgressListener.TestEvent.Upload) ended.Start(); });
-        MessageKit<TestRunner>.addObserver(Events.Test_Started, started);
-        var sampler = Prime31.ZestKit.ActionTask.every(0.001f, null, a => { if (ended.IsRunning && ended.Elapsed.TotalSeconds < 1) figures.Add(speed.text); });
-        f.SpeedTest(true);
-        sampler.stop();
-        MessageKit<TestRunner>.removeObserver(Events.Test_Started, started);
-        Assert.InRange(figures.Distinct().Count(), 2, 7);
+        SpeedRun r = f.SpeedTest();
+        Assert.InRange(r.Countdown.Distinct().Count(), 2, 7);
+        Assert.All(r.Countdown, t => Assert.True(float.Parse(t) > 0, string.Join(" ", r.Countdown.Distinct())));
     }
 
     // The observers of a MessageKit code (kit is MessageKit or MessageKit<T>) that belong to a destroyed component.

@@ -95,6 +95,8 @@ public sealed class SpeedRun
     public readonly List<int> Codes = new List<int>();
     public readonly List<string> LiveFigures = new List<string>();
     public readonly List<float> NeedleAngles = new List<float>();
+    // The live figure at each frame of the second after the test finished and stored its result.
+    public readonly List<string> Countdown = new List<string>();
     // The runner, its start, end and error handler calls ("start Latency", "end Latency", ...) and "finished" where
     // Test_Finished is posted; each end handler's reading (latency, then bandwidth).
     public TestRunner Runner;
@@ -347,7 +349,7 @@ public sealed class SceneFixture : IDisposable
                 r.LiveFigures.Add(speed.text);
                 return watch.Has(Events.Test_Finished) && Db.Table<JalvevanResult>().Count() > stored;
             }, 90);
-            Run(1);
+            RunUntil(() => { r.Countdown.Add(speed.text); return false; }, 1);
             RunUntil(() => r.Posted != null, 10);
             MessageKit<TestRunner>.removeObserver(Events.Test_Started, started);
             MessageKit.removeObserver(Events.Test_Finished, finished);
