@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Forms = System.Windows.Forms;
@@ -13,6 +14,7 @@ using Assets.Jalvevan.UI.Animation;
 using Jalvevan;
 using Jalvevan.Server.Config;
 using Jalvevan.Server.Config.Generated;
+using Jalvevan.SharedSuite;
 using Jalvevan.Store.DataModel;
 using Prime31.MessageKit;
 using TMPro;
@@ -93,6 +95,29 @@ public class JobTests
         Assert.Equal(stored.DownloadMbps.ToString("0.00"), r.Download);
         Assert.Equal(stored.UploadMbps.ToString("0.00"), r.Upload);
         Assert.True(r.ShareShown, "share button not shown");
+    }
+
+    [Fact]
+    public void SpeedTest_AfterTheTestTheFigureCountsDownOneStepEvery0_2Seconds()
+    {
+        SpeedRun r = f.SpeedTest();
+        Assert.InRange(r.Countdown.Distinct().Count(), 2, 7);
+        Assert.All(r.Countdown, t => Assert.True(float.Parse(t) > 0, string.Join(" ", r.Countdown.Distinct())));
+    }
+
+    // The observers of a MessageKit code (kit is MessageKit or MessageKit<T>) that belong to a destroyed component.
+    static IEnumerable<object> DestroyedObservers(Type kit, int code)
+    {
+        var table = (System.Collections.IDictionary)kit.GetField("observers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        return ((System.Collections.IEnumerable)table[code] ?? new object[0]).Cast<Delegate>().Select(d => d.Target).Where(t => t is MonoBehaviour && (MonoBehaviour)t == null);
+    }
+
+    [Fact]
+    public void SpeedTest_TheGaugeReplacedAfterATestLeavesNoObserverOnItsDestroyedParts()
+    {
+        f.SpeedTest();
+        f.Run(5.5);
+        Assert.Empty(DestroyedObservers(typeof(MessageKit<TestRunner>), Events.Test_Started).Concat(DestroyedObservers(typeof(MessageKit), Events.Test_Finished)));
     }
 
     [Fact]
