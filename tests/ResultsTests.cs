@@ -69,4 +69,18 @@ public class ResultsTests
         Assert.True(new ResultListView.ListViewItemComparer(2, false).Compare(early, late) > 0);
         Assert.Equal(0, new ResultListView.ListViewItemComparer(3, true).Compare(early, late));
     }
+
+    [Fact]
+    public void ThroughputSamplesAreStoredAndReadBack()
+    {
+        SQLiteConnection connection;
+        Store(out connection);
+        var result = new JalvevanResult { DownloadSamples = new[] { new ThroughputSample(100, 125000), new ThroughputSample(200, 250000) },
+            UploadSamples = new[] { new ThroughputSample(150, 5000) } };
+        connection.Insert(result);
+        JalvevanResult stored = connection.Find<JalvevanResult>(result.Id);
+        Func<ThroughputSample[], string[]> pairs = samples => samples.Select(x => x.getElapsedTimeMillis() + "/" + x.getTotalBytes()).ToArray();
+        Assert.Equal(new[] { "100/125000", "200/250000" }, pairs(stored.DownloadSamples));
+        Assert.Equal(new[] { "150/5000" }, pairs(stored.UploadSamples));
+    }
 }

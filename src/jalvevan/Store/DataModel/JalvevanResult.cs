@@ -95,7 +95,7 @@ namespace Jalvevan.Store.DataModel {
 				return downloadSamples.getJsonArray<ThroughputSample>();
 			}
 			set {
-				downloadSamples = JsonUtility.ToJson(value);
+				downloadSamples = value.toJsonArray();
 			}
 		}
 
@@ -105,7 +105,7 @@ namespace Jalvevan.Store.DataModel {
 				return uploadSamples.getJsonArray<ThroughputSample>();
 			}
 			set {
-				uploadSamples = JsonUtility.ToJson(value);
+				uploadSamples = value.toJsonArray();
 			}
 		}
 

@@ -4,7 +4,9 @@ namespace Jalvevan.Store.DataModel {
 	/// </summary>
 	[System.Serializable]
 	public class ThroughputSample {
+		[UnityEngine.SerializeField]
 		private long mElapsedTimeMillis;
+		[UnityEngine.SerializeField]
 		private long mTotalBytes;
 
 		public ThroughputSample(long elapsedTimeMillis, long totalBytes) {
