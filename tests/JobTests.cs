@@ -207,6 +207,22 @@ public class JobTests
     }
 
     [Fact]
+    public void ResultsHistory_AReloadWhileTheListIsStillLoadingListsEachResultOnce()
+    {
+        List<JalvevanResult> results = f.Results(3);
+        f.Home();
+        f.Click("ResultsButton");
+        var list = f.Find("ResultList").GetComponent<EndgameResultList.ListView>();
+        Assert.True(f.RunUntil(() => list.Items.Count == results.Count, 5));
+        Config.GetResultPersistenceManager().OnRemoved(null, true);
+        f.Frame();
+        Config.GetResultPersistenceManager().OnRemoved(null, true);
+        f.Run(0.5);
+        Assert.Equal(results.Select(r => r.Id.ToString()).OrderBy(n => n), list.Items.Select(i => i.Name).OrderBy(n => n));
+        f.Home();
+    }
+
+    [Fact]
     public void ResultDetail_ARowClickShowsThatResultsFiguresAndBackReturnsToTheList()
     {
         JalvevanResult result = f.Results(3).First(r => r.PacketsSent > 0);
@@ -319,6 +335,7 @@ public class JobTests
         Assert.Equal(0, f.Db.Table<JalvevanResult>().Count());
         f.Click("ResultsButton");
         Assert.True(f.RunUntil(() => list.Items.Count == 0, 5), list.Items.Count + " rows still listed");
+        Assert.False(f.In("Results", "Header").activeSelf, "the header still shows a deleted result");
         f.Home();
     }
 

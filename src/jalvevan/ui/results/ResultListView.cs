@@ -43,6 +43,7 @@ namespace jalvevan.ui.results
 
 		private bool needsRefresh = false;
 		private bool headerVisible = false;
+		private Coroutine loading;
 
 		/// <summary>
 		/// Enqueues results within a per-frame time budget. While under 10 ms since the last yield,
@@ -165,20 +166,31 @@ namespace jalvevan.ui.results
 
 		private void Update()
 		{
-			// The reload waits until a persistence manager exists. The list is cleared, with "No
-			// Results" shown until a row is added, before the coroutine starts refilling the queue.
+			// The reload waits until a persistence manager exists. A load still running is stopped
+			// and its queued results dropped. The list is cleared, with "No Results" shown and the
+			// header hidden until a row is added, before the coroutine starts refilling the queue.
 			if (reloadResults && GlobalTestConfiguration.Instance.GetResultPersistenceManager() != null)
 			{
 				reloadResults = false;
+				if (this.loading != null)
+				{
+					StopCoroutine(this.loading);
+				}
+				this.results.Clear();
 				ListView.SuspendLayout();
 				this.ListView.Items.Clear();
 				NoResultsText.enabled = true;
+				this.headerVisible = false;
+				if (Header != null)
+				{
+					Header.SetActive(false);
+				}
 				ListView.ResumeLayout();
-				StartCoroutine(loadResults(GlobalTestConfiguration.Instance.GetResultPersistenceManager()));
+				this.loading = StartCoroutine(loadResults(GlobalTestConfiguration.Instance.GetResultPersistenceManager()));
 			}
 			if (this.needsRefresh)
 			{
-				if (!this.headerVisible)
+				if (!this.headerVisible && this.results.Count > 0)
 				{
 					this.headerVisible = true;
 					if (Header != null)
