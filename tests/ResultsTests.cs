@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using EndgameResultList;
@@ -82,5 +83,22 @@ public class ResultsTests
         Func<ThroughputSample[], string[]> pairs = samples => samples.Select(x => x.getElapsedTimeMillis() + "/" + x.getTotalBytes()).ToArray();
         Assert.Equal(new[] { "100/125000", "200/250000" }, pairs(stored.DownloadSamples));
         Assert.Equal(new[] { "150/5000" }, pairs(stored.UploadSamples));
+    }
+
+    [Fact]
+    public void DatesSortInOrderUnderADayFirstCulture()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+            var january = new ListViewItem(new[] { new DateTime(2026, 1, 10, 21, 30, 0).ToString("MM.dd.yy\nhh:mm tt"), "1", "1", "1" });
+            var february = new ListViewItem(new[] { new DateTime(2026, 2, 1, 9, 30, 0).ToString("MM.dd.yy\nhh:mm tt"), "1", "1", "1" });
+            Assert.True(new ResultListView.ListViewItemComparer(0, true).Compare(january, february) < 0);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace jalvevan.ui.results
 		private const string WIFI = "wifi";
 		private const string ETHERNET = "ethernet";
 		private const string CELLULAR = "cellular";
+		private const string DATE_FORMAT = "MM.dd.yy\nhh:mm tt";
 		
 		public int MaxResults = int.MaxValue;
 		public string ResultListTitle = "Results";
@@ -213,7 +214,7 @@ namespace jalvevan.ui.results
 					}
 					// Two-line label: month-first date, then 12-hour time with the current
 					// culture's AM/PM marker.
-					string type = result.StartedDate.ToString("MM.dd.yy\nhh:mm tt");
+					string type = result.StartedDate.ToString(DATE_FORMAT);
 
 					NoResultsText.enabled = false;
 					// Any connection type not listed below, including unknown ones, shows the
@@ -351,15 +352,16 @@ namespace jalvevan.ui.results
 
 			private int CompareSubItemsByText(ListViewItem.ListViewSubItem object1, ListViewItem.ListViewSubItem object2)
 			{
-				// Column 0 holds dates. They are parsed with the current culture first, then the
-				// invariant culture, and a FormatException falls back to comparing the raw
-				// strings.
+				// Column 0 holds dates. They are parsed in the label's own format with the current
+				// culture first, then with the invariant culture, and a FormatException falls back
+				// to comparing the raw strings.
 				if (this.columnIndex == 0)
 				{
 					try
 					{
 						DateTime value1, value2;
-						if (DateTime.TryParse(object1.Text, out value1) && DateTime.TryParse(object2.Text, out value2))
+						if (DateTime.TryParseExact(object1.Text, DATE_FORMAT, CultureInfo.CurrentCulture, DateTimeStyles.None, out value1)
+						    && DateTime.TryParseExact(object2.Text, DATE_FORMAT, CultureInfo.CurrentCulture, DateTimeStyles.None, out value2))
 						{
 							return value1.CompareTo(value2);
 						}
