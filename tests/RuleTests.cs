@@ -61,6 +61,17 @@ public class GlobalTestConfigurationTests
         g.SetServerConfig(new settingsClient { lat = "1", lon = "2" }, config, servers, null, new settingsPacketLoss(), new settingsResultUpload());
         Assert.Equal(52.52, g.Location.latitude);
     }
+
+    [Fact]
+    public void AClientLocationThatDoesNotParseSetsNoLocationAndTheNextConfigFillsIt()
+    {
+        var g = Fresh();
+        if (AnalyticsFactory.Tracker == null) AnalyticsFactory.Tracker = new AnalyticsTracker();
+        g.SetServerConfig(new settingsClient { lat = "n/a", lon = "13.405" }, new settingsConfig(), new settingsServers(), null, new settingsPacketLoss(), new settingsResultUpload());
+        Assert.Null(g.Location);
+        g.SetServerConfig(new settingsClient { lat = "52.52", lon = "13.405" }, new settingsConfig(), new settingsServers(), null, new settingsPacketLoss(), new settingsResultUpload());
+        Assert.Equal(new[] { 52.52, 13.405 }, new[] { g.Location.latitude, g.Location.longitude });
+    }
 }
 
 public class StoredResultTests

@@ -362,6 +362,8 @@ namespace Jalvevan
                         
                     } catch (FormatException)
                     {
+                        // No half-filled location is kept, so a later config can still fill it.
+                        location = null;
                         AnalyticsFactory.Tracker.logMessage("Unable parse location lat/lon "+ client.lat+"/"+client.lon);
                     }
                 }
