@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -96,6 +97,27 @@ public class SceneRuleTests
         Assert.Equal(2, ((settingsConfig)got[1]).downloadThreadCount);
         Assert.NotNull(((settingsConfig)got[1]).dynamic);
         Assert.Null(got[2]);
+    }
+
+    [Fact]
+    public void Config_TheLocationIsSentWithADecimalPointUnderACommaCulture()
+    {
+        int seen = f.Main.Lines.Length;
+        var retriever = new ServerConfigRetriever((c, o, s, t, p, u) => { }, e => { });
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            retriever.Retrieve(f.Find("Bootstrap").GetComponent<Bootstrap>(), f.Main.ConfigUrl, null);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+        Func<string> request = () => f.Main.Lines.Skip(seen).FirstOrDefault(l => l.Contains("GET /config?"));
+        Assert.True(f.RunUntil(() => request() != null, 10), "no config request");
+        retriever.Cancel();
+        Assert.Contains("lat=52.52&lon=13.405&", request());
     }
 
     [Fact]

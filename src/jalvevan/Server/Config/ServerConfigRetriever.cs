@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
 using Assets.Jalvevan.Server;
@@ -115,8 +116,9 @@ namespace Jalvevan.Server.Config
                             };
                             // The custom entry goes at index 0 and the received servers shift up
                             // by one, so a caller that takes the first server gets the user's
-                            // choice. If the servers element has no server children,
-                            // servers.server is null and this line throws.
+                            // choice. A servers element with no server children leaves
+                            // servers.server null, which is taken as an empty list.
+                            if (servers.server == null) servers.server = new settingsServersServer[0];
                             var newServers = new settingsServersServer[servers.server.Length + 1];
                             newServers[0] = first;
                             var temp = servers.server;
@@ -187,12 +189,12 @@ namespace Jalvevan.Server.Config
                 queryParams.Set("product_name", Application.productName);
                 queryParams.Set("unity_version", Application.unityVersion);
 
-                // Location is sent only when known. Convert.ToString formats with the current
-                // culture.
+                // Location is sent only when known. The coordinates are formatted with the
+                // invariant culture, so they always carry a decimal point.
                 if (GlobalTestConfiguration.Instance.Location != null)
                 {
-                    queryParams.Set("lat", Convert.ToString(GlobalTestConfiguration.Instance.Location.latitude));
-                    queryParams.Set("lon", Convert.ToString(GlobalTestConfiguration.Instance.Location.longitude));
+                    queryParams.Set("lat", Convert.ToString(GlobalTestConfiguration.Instance.Location.latitude, CultureInfo.InvariantCulture));
+                    queryParams.Set("lon", Convert.ToString(GlobalTestConfiguration.Instance.Location.longitude, CultureInfo.InvariantCulture));
                     queryParams.Set("loc_src", Convert.ToString(GlobalTestConfiguration.Instance.Location.locationSrc));
                 }
 
