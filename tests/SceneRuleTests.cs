@@ -202,6 +202,66 @@ public class SceneRuleTests
         Assert.Contains("findServerSuccess", f.Log.Since(mark));
     }
 
+    // The replacement servers' settings as a file for Retrieve: the given selection path, pingClosestCount 2 and a server
+    // (ids 201, 202, ...) on each host.
+    string SelectionConfig(string name, bool sharedSuite, params string[] hosts)
+    {
+        string path = Path.Combine(f.Data, name);
+        File.WriteAllText(path, Regex.Replace(File.ReadAllText(SceneFixture.Settings), " msg=\"[^\"]*\"", "")
+            .Replace("sssEnabled=\"true\"", "sssEnabled=\"" + sharedSuite.ToString().ToLower() + "\"").Replace("pingClosestCount=\"3\"", "pingClosestCount=\"2\"")
+            .Replace("<servers>", "<servers>" + string.Concat(hosts.Select((h, i) => string.Format(
+                "<server id=\"20{0}\" name=\"S{0}\" sponsor=\"S\" url=\"http://{1}/speedtest/upload.php\" host=\"{1}\" lat=\"52.52\" lon=\"13.405\" />", i + 1, h)))));
+        return path;
+    }
+
+    // Applies the config at url as the program's start does and waits for the server it selects.
+    void Apply(string url)
+    {
+        int mark = f.Log.Mark;
+        new ServerConfigRetriever(Config.SetServerConfig, e => Assert.True(false, e)).Retrieve(f.Find("Bootstrap").GetComponent<Bootstrap>(), url, null);
+        Assert.True(f.RunUntil(() => f.Log.Since(mark).Contains("setting server"), 20), "no server selected:\n" + f.Log.Since(mark));
+    }
+
+    [Fact]
+    public void AutoSelection_NativeSelectionKeepsTheServerThatAnsweredWhenTheServersAfterItFail()
+    {
+        f.AutoSelect();
+        string closed = "127.0.0.1:" + f.ClosedPort;
+        try
+        {
+            Apply("file:///" + SelectionConfig("failing.xml", false, "127.0.0.1:" + f.Main.TestPorts[1], closed, closed));
+            Assert.Equal("201", Config.GetCurrentServer().id);
+        }
+        finally
+        {
+            Apply(f.Main.ConfigUrl);
+            f.AutoSelect();
+        }
+    }
+
+    [Fact]
+    public void AutoSelection_AManualPickWhileTheSharedSuiteMeasuresStaysWhenTheMeasurementEnds()
+    {
+        f.AutoSelect();
+        // The first test port delays its answers, so the selection is still measuring when the pick arrives.
+        string path = SelectionConfig("measuring.xml", true, "127.0.0.1:" + f.Main.TestPorts[0], "127.0.0.1:" + f.Main.TestPorts[1]);
+        try
+        {
+            int mark = f.Log.Mark;
+            new ServerConfigRetriever(Config.SetServerConfig, e => Assert.True(false, e)).Retrieve(f.Find("Bootstrap").GetComponent<Bootstrap>(), "file:///" + path, null);
+            Assert.True(f.RunUntil(() => f.Log.Since(mark).Contains("using ss server selection"), 5), "no selection started");
+            Config.SetSelectedServer(Config.GetServers().server[1]);
+            f.Run(2);
+            Assert.Empty(SceneFixture.Analytics(f.Log.Since(mark), "findServerSuccess"));
+            Assert.Equal(GlobalTestConfiguration.SelectedServerMethod.manual, Config.GetCurrentSelectedServerMethod());
+        }
+        finally
+        {
+            Apply(f.Main.ConfigUrl);
+            f.AutoSelect();
+        }
+    }
+
     [Fact]
     public void Cancel_DuringTheDownloadStillLetsTheServerBeSelectedAutomaticallyAgain()
     {

@@ -113,6 +113,12 @@ namespace Jalvevan.Server
                 selectionTask = Task.Run(() =>
                 {
                     runner.RunSync();
+                    // RunSync does not observe Cancel, so a selection cancelled meanwhile reports
+                    // nothing.
+                    if (cancelled)
+                    {
+                        return;
+                    }
                     if (runner.GetSelectedServer() == null || runner.GetLatencyDetails().Count == 0)
                     {
                         errored(null, new Exception("Server not selected"));
@@ -252,10 +258,18 @@ namespace Jalvevan.Server
                         return;
                     }
                     // Failures share the same counter as readings; once it reaches
-                    // CLOSEST_SERVER_COUNT, the error is reported along with the failing server.
+                    // CLOSEST_SERVER_COUNT, the lowest latency seen so far is reported, or the
+                    // error along with the failing server when no server answered.
                     if (testedServersCount >= CLOSEST_SERVER_COUNT)
                     {
-                        onErroredDelegate(server, ex);
+                        if (selectedServer != null)
+                        {
+                            onFinishedDelegate(selectedServer, null, lowestLatency, null);
+                        }
+                        else
+                        {
+                            onErroredDelegate(server, ex);
+                        }
                     }
                     else
                     {
@@ -299,8 +313,8 @@ namespace Jalvevan.Server
                 suite.cancelStage();
                 suite.setProgressListener(null);
             }
-            // The token only stops the task if it has not started yet; RunSync does not observe it
-            // once it is running.
+            // The token only stops the task if it has not started yet; a task already running
+            // checks the flag once RunSync returns.
             if (selectionTask != null && !selectionTask.IsCanceled)
             {
                 selectionTaskCancelToken.Cancel();
