@@ -113,12 +113,14 @@ namespace Jalvevan
             // end.device.minimized when Upload finishes.
             wasSuspended = false;
 
+            // The context is copied now, so the task fills this run's context even when it runs
+            // after a later run has started.
+            CollectorContext taskCollector = context;
+
             Func<CollectorContext> createAndInitJsonResult = () =>
             {
 
                 isCollectionInProgress = true;
-
-                CollectorContext taskCollector = context;
 
                 JSONResult result = taskCollector.JSON;
 
@@ -160,7 +162,7 @@ namespace Jalvevan
                 //config
                 ResultConfig resultConfig = ResultDataCollectorHelper.CreateResultConfig(GlobalTestConfiguration.Instance.ConfigRetrievedTime,
                                                                    GlobalTestConfiguration.Instance.GetCurrentSelectedServerMethod(),
-                                                                   context.Server,
+                                                                   taskCollector.Server,
                                                                    taskCollector.Config,
                                                                    taskCollector.Client);
 
@@ -172,7 +174,7 @@ namespace Jalvevan
                 // Additional info (the route lookup to the server) is collected only for the start
                 // section. The end section passes false.
                 updateStartEnd(startEnd, taskCollector.Location, true);
-                context.Start = startEnd;
+                taskCollector.Start = startEnd;
                 jsonResult.Start = startEnd.AsJSON(MAX_DEPTH).Print(false);
 
 
@@ -470,7 +472,8 @@ namespace Jalvevan
             extended.networkProfile = IPGlobalProperties.GetIPGlobalProperties();
 
             extended.allInterfaces = NetworkInterface.GetAllNetworkInterfaces();
-            
+
+            startEnd.extended = extended;
         }
 
         private void updateNetwork(ResultNetwork network, bool collectAdditionalInfo)
@@ -543,15 +546,19 @@ namespace Jalvevan
                     // caught and logged below, leaving network.adapter unset.
                     IPAddress serverAddress = IPAddress.Parse(connectedServerIp);
 
-                    // An IPv4 server uses GetBestInterface. Any other address family goes through
-                    // GetBestInterfaceEx.
+                    // An IPv4 server uses GetBestInterface, with the address in network byte order
+                    // as a DWORD. Any other address family goes through GetBestInterfaceEx, with a
+                    // socket-address struct.
                     if (serverAddress.AddressFamily == AddressFamily.InterNetwork)
                     {
-                        GetBestInterface(serverAddress.GetAddressBytes(), out interfaceIndex);
+                        GetBestInterface(BitConverter.ToUInt32(serverAddress.GetAddressBytes(), 0), out interfaceIndex);
                     }
                     else
                     {
-                        GetBestInterfaceEx(serverAddress.GetAddressBytes(), out interfaceIndex);
+                        SocketAddress socketAddress = new IPEndPoint(serverAddress, 0).Serialize();
+                        byte[] sockaddr = new byte[socketAddress.Size];
+                        for (int i = 0; i < sockaddr.Length; i++) sockaddr[i] = socketAddress[i];
+                        GetBestInterfaceEx(sockaddr, out interfaceIndex);
                     }
 
                     if (interfaceIndex == -1)
@@ -662,7 +669,7 @@ namespace Jalvevan
 
 
         [DllImport(IPHLPAPI, CharSet = CharSet.Auto, SetLastError = false)]
-        extern static UInt32 GetBestInterface(byte[] ipAddress, out Int32 index);
+        extern static UInt32 GetBestInterface(UInt32 ipAddress, out Int32 index);
 
         [DllImport(IPHLPAPI, CharSet = CharSet.Auto, SetLastError = false)]
         extern static UInt32 GetBestInterfaceEx(byte[] ipAddress, out Int32 index);

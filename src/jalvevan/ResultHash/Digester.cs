@@ -21,6 +21,7 @@ namespace Jalvevan.ResultHash {
 			
 			SHA256 sha = new SHA256Managed();
 			byte[] resBytes = sha.ComputeHash(dataBytes);
+			sha.Dispose();
 
 			StringBuilder hex = new StringBuilder(resBytes.Length * 2);
 			foreach (byte b in resBytes) {

@@ -35,6 +35,7 @@ namespace Jalvevan.Server
 
 		private bool forceAutoSelect = true;
 		private ServerLatencyMeasurer serverMeasurer;
+		private ActionTask networkIconTask;
 		private settingsServersServer selectedServer;
 		private List<settingsServersServer> selectedServers;
 		private settingsServers servers;
@@ -72,7 +73,7 @@ namespace Jalvevan.Server
 			cellular.gameObject.SetActive (false);
 
 			// Re-checks the connection type every 60 seconds so the icon follows network changes.
-			ActionTask.every (60, null, (act) => {
+			networkIconTask = ActionTask.every (60, null, (act) => {
 				updateNetworkIcon();
 			});
 		}
@@ -346,6 +347,7 @@ namespace Jalvevan.Server
 			MessageKit<TestRunner>.removeObserver (10, addHandlers); 
 			MessageKit.removeObserver (15, resetAutoSelection);
 			MessageKit.removeObserver (Events.Cancel_Test, testCancelled);
+			networkIconTask.stop ();
 
 			if (serverMeasurer != null) {
 				serverMeasurer.Cancel ();

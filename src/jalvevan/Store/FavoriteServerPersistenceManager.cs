@@ -78,8 +78,10 @@ namespace Jalvevan.Store
             {
                 return;
             }
+            // A stored row of the same server that is not tracked (LoadResults has not run) is
+            // replaced rather than inserted again under its primary key.
             favoriteServer = new FavoriteServer(server);
-            this.connection.Insert(favoriteServer);
+            this.connection.InsertOrReplace(favoriteServer);
             OnSaved(favoriteServer);
         }
 

@@ -71,9 +71,9 @@ namespace Jalvevan.Store.DataModel {
 	        double dist =
 		        Math.Sin(baseRad) * Math.Sin(targetRad) + Math.Cos(baseRad) *
 		        Math.Cos(targetRad) * Math.Cos(thetaRad);
-	        // Rounding can push dist a little past 1 for identical points, and Acos then returns
-	        // NaN.
-	        dist = Math.Acos(dist);
+	        // Rounding can push dist a little past 1 for identical points, where Acos would return
+	        // NaN, so it is capped at 1.
+	        dist = Math.Acos(Math.Min(dist, 1));
 
 	        dist = dist * 180 / Math.PI;
 	        // Degrees to nautical miles (60 per degree), then to statute miles (1.1515 per
