@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -99,6 +100,27 @@ public class SceneRuleTests
     }
 
     [Fact]
+    public void Config_TheLocationIsSentWithADecimalPointUnderACommaCulture()
+    {
+        int seen = f.Main.Lines.Length;
+        var retriever = new ServerConfigRetriever((c, o, s, t, p, u) => { }, e => { });
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            retriever.Retrieve(f.Find("Bootstrap").GetComponent<Bootstrap>(), f.Main.ConfigUrl, null);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+        Func<string> request = () => f.Main.Lines.Skip(seen).FirstOrDefault(l => l.Contains("GET /config?"));
+        Assert.True(f.RunUntil(() => request() != null, 10), "no config request");
+        retriever.Cancel();
+        Assert.Contains("lat=52.52&lon=13.405&", request());
+    }
+
+    [Fact]
     public void Config_MalformedXmlIsReportedAsAFailure()
     {
         object[] got = Retrieve("<settings><client ip=");
@@ -188,6 +210,66 @@ public class SceneRuleTests
         EngineLoop.Focus(true);
         Assert.True(f.RunUntil(() => f.Log.Since(mark).Contains("setting server"), 20), "no new selection after 20 minutes");
         Assert.Contains("findServerSuccess", f.Log.Since(mark));
+    }
+
+    // The replacement servers' settings as a file for Retrieve: the given selection path, pingClosestCount 2 and a server
+    // (ids 201, 202, ...) on each host.
+    string SelectionConfig(string name, bool sharedSuite, params string[] hosts)
+    {
+        string path = Path.Combine(f.Data, name);
+        File.WriteAllText(path, Regex.Replace(File.ReadAllText(SceneFixture.Settings), " msg=\"[^\"]*\"", "")
+            .Replace("sssEnabled=\"true\"", "sssEnabled=\"" + sharedSuite.ToString().ToLower() + "\"").Replace("pingClosestCount=\"3\"", "pingClosestCount=\"2\"")
+            .Replace("<servers>", "<servers>" + string.Concat(hosts.Select((h, i) => string.Format(
+                "<server id=\"20{0}\" name=\"S{0}\" sponsor=\"S\" url=\"http://{1}/speedtest/upload.php\" host=\"{1}\" lat=\"52.52\" lon=\"13.405\" />", i + 1, h)))));
+        return path;
+    }
+
+    // Applies the config at url as the program's start does and waits for the server it selects.
+    void Apply(string url)
+    {
+        int mark = f.Log.Mark;
+        new ServerConfigRetriever(Config.SetServerConfig, e => Assert.True(false, e)).Retrieve(f.Find("Bootstrap").GetComponent<Bootstrap>(), url, null);
+        Assert.True(f.RunUntil(() => f.Log.Since(mark).Contains("setting server"), 20), "no server selected:\n" + f.Log.Since(mark));
+    }
+
+    [Fact]
+    public void AutoSelection_NativeSelectionKeepsTheServerThatAnsweredWhenTheServersAfterItFail()
+    {
+        f.AutoSelect();
+        string closed = "127.0.0.1:" + f.ClosedPort;
+        try
+        {
+            Apply("file:///" + SelectionConfig("failing.xml", false, "127.0.0.1:" + f.Main.TestPorts[1], closed, closed));
+            Assert.Equal("201", Config.GetCurrentServer().id);
+        }
+        finally
+        {
+            Apply(f.Main.ConfigUrl);
+            f.AutoSelect();
+        }
+    }
+
+    [Fact]
+    public void AutoSelection_AManualPickWhileTheSharedSuiteMeasuresStaysWhenTheMeasurementEnds()
+    {
+        f.AutoSelect();
+        // The first test port delays its answers, so the selection is still measuring when the pick arrives.
+        string path = SelectionConfig("measuring.xml", true, "127.0.0.1:" + f.Main.TestPorts[0], "127.0.0.1:" + f.Main.TestPorts[1]);
+        try
+        {
+            int mark = f.Log.Mark;
+            new ServerConfigRetriever(Config.SetServerConfig, e => Assert.True(false, e)).Retrieve(f.Find("Bootstrap").GetComponent<Bootstrap>(), "file:///" + path, null);
+            Assert.True(f.RunUntil(() => f.Log.Since(mark).Contains("using ss server selection"), 5), "no selection started");
+            Config.SetSelectedServer(Config.GetServers().server[1]);
+            f.Run(2);
+            Assert.Empty(SceneFixture.Analytics(f.Log.Since(mark), "findServerSuccess"));
+            Assert.Equal(GlobalTestConfiguration.SelectedServerMethod.manual, Config.GetCurrentSelectedServerMethod());
+        }
+        finally
+        {
+            Apply(f.Main.ConfigUrl);
+            f.AutoSelect();
+        }
     }
 
     [Fact]
