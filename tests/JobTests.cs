@@ -336,7 +336,7 @@ public class JobTests
         f.Click("ResultsButton");
         var list = f.Find("ResultList").GetComponent<EndgameResultList.ListView>();
         Assert.True(f.RunUntil(() => list.Items.Count == results.Count, 5), "list not loaded");
-        list.Click(0, 0, false);
+        list.Click(list.Items.FindIndex(i => i.Name == results[0].Id.ToString()), 0, false);
         f.Run(0.3);
         f.Click("Delete");
         Assert.False(f.Find("App").activeSelf, "page shown under the dialog");
