@@ -235,13 +235,13 @@ namespace Jalvevan.SharedSuite
         {
             switch (latencyAlgo)
             {
-                case 1:
+                case LATENCY_ALGO_MEAN:
                     return LatencyMethod.LatencyMethodMean;
-                case 2:
+                case LATENCY_ALGO_TRIMMED_MEAN:
                     return LatencyMethod.LatencyMethodTrimmedMean;
-                case 0:
+                case LATENCY_ALGO_MIN:
                     return LatencyMethod.LatencyMethodMin;
-                case 3:
+                case LATENCY_ALGO_MEDIAN:
                     return LatencyMethod.LatencyMethodMedian;
                 default:
                     return LatencyMethod.LatencyMethodMean;
