@@ -90,7 +90,7 @@ namespace Jalvevan.SharedSuite
             }
 
             //MessageKit doesn't seem to enforce the event arguments type
-            MessageKit<TestRunner>.post(10, this);
+            MessageKit<TestRunner>.post(EngineEvent.ENGINE_INIT, this);
 
             // Config for dynamic.
             var stableStopConfig = new StableStopConfig(
