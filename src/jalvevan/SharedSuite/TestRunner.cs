@@ -117,12 +117,12 @@ namespace Jalvevan.SharedSuite
             // A missing or non-numeric setting falls back to 0 (Min). A number with no mapping,
             // such as 7, gives Mean in resolveLatencyType.
             int latencyAlgo = int.TryParse(config.latencyAlgorithm, out latencyAlgo) ? latencyAlgo : LATENCY_ALGO_MIN;
-            var latency = new Latency(resolveLatencyType(latencyAlgo), numLatencySamples, (byte)10);
+            var latency = new Latency(resolveLatencyType(latencyAlgo), numLatencySamples, 10);
             swigSuiteConfig.addStage(latency);
 
             // Converts milliseconds to microseconds, for example 250 ms becomes 250000 µs. The
             // same delay is used by the download, upload and packet-loss stages.
-            var loadBalancingDelayUs = ((long)packetLoss.delayMS) * 1000L; //convert ms to us
+            var loadBalancingDelayUs = packetLoss.delayMS * 1000L; //convert ms to us
             var downloadBpc = config.downloadMaxBytesPerConnection;
             var downloadDuration = config.downloadDuration;
             var downloadThreadCount = config.downloadThreadCount;
