@@ -151,11 +151,11 @@ namespace Jalvevan.SharedSuite
                 {
                     SuiteConfig sc = session.suite;
                     StageConfig sc_download = null;
-                    foreach (StageConfig sc_temp in sc.getStages())
+                    foreach (StageConfig stage in sc.getStages())
                     {
-                        if (sc_temp.type == StageType.StageTypeDownload)
+                        if (stage.type == StageType.StageTypeDownload)
                         {
-                            sc_download = sc_temp;
+                            sc_download = stage;
                             break;
                         }
                     }
