@@ -50,8 +50,8 @@ namespace Jalvevan
         public ResultDataCollectorStandalone(string userId, string appName, ResultDevice device, JSONObject appInfo, JSONObject systemInfo)
         {
 
-            MessageKit<SharedSuite.TestRunner>.addObserver(10, addHandlers);
-            MessageKit.addObserver(6, onCancel);
+            MessageKit<SharedSuite.TestRunner>.addObserver(EngineEvent.ENGINE_INIT, addHandlers);
+            MessageKit.addObserver(AnimEvent.ANIM_GAUGE_CANCEL, onCancel);
 
             this.userId = userId;
             this.appName = appName;
@@ -242,7 +242,7 @@ namespace Jalvevan
 
                 // The result is posted on error as well, with whatever sections have been filled
                 // so far.
-                MessageKit<JSONResult>.post(91, result);
+                MessageKit<JSONResult>.post(ResultDataCollectorEvent.COMPLETED, result);
 
                 return taskCollector;
             };
@@ -376,7 +376,7 @@ namespace Jalvevan
 
                         GlobalTestConfiguration.Instance.GetJSONResultPersistenceManager().UpdateResult(result);
                         
-                        MessageKit<JSONResult>.post(91, result);
+                        MessageKit<JSONResult>.post(ResultDataCollectorEvent.COMPLETED, result);
 
                         break;
                 }

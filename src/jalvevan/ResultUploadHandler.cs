@@ -118,7 +118,7 @@ namespace Jalvevan
 			{
 				foreach (JSONResult model in models)
 				{
-					MessageKit<JSONResult>.post(61, model);
+					MessageKit<JSONResult>.post(UploadEvent.UPLOAD_SUCCESS, model);
 					GlobalTestConfiguration.Instance.GetJSONResultPersistenceManager().RemoveResult(model);
 				}
 			}
@@ -200,7 +200,7 @@ namespace Jalvevan
 			if (model.NumFailures > MAX_TRY_COUNT)
 			{
 				removeFromStore(model);
-				MessageKit<string>.post(60, model.Exceptions != null ? model.Exceptions.ToLength(256) : "");
+				MessageKit<string>.post(UploadEvent.UPLOAD_FAILED, model.Exceptions != null ? model.Exceptions.ToLength(256) : "");
 			}
 			else
 			{
@@ -330,8 +330,8 @@ namespace Jalvevan
 		private void Awake()
 		{
 			WWWUtil.SetUserAgent(client);
-			MessageKit<ResultDataCollector>.addObserver(90, onDataCollectorReady);
-			MessageKit<JSONResult>.addObserver(91, encodeAndUpload);
+			MessageKit<ResultDataCollector>.addObserver(ResultDataCollectorEvent.READY, onDataCollectorReady);
+			MessageKit<JSONResult>.addObserver(ResultDataCollectorEvent.COMPLETED, encodeAndUpload);
 		}
 
 		private void onDataCollectorReady(ResultDataCollector collector)
@@ -357,7 +357,7 @@ namespace Jalvevan
 				obj.GetField("systemInfo") 
 			);
 
-			MessageKit<ResultDataCollector>.post(90, collector);
+			MessageKit<ResultDataCollector>.post(ResultDataCollectorEvent.READY, collector);
 		}
 
 		/// <summary>

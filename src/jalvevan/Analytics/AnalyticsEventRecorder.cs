@@ -18,12 +18,12 @@ namespace Jalvevan.Analytics {
 		settingsServersServer server;
 
 		public AnalyticsEventRecorder(ResultPersistenceManager persistence) {
-			// The numeric ids are MessageKit channels and must match the ones posters use.
-			MessageKit<TestRunner>.addObserver (10, this.addHandlers);
-			MessageKit<JalvevanResult>.addObserver (20, onShare);
-			MessageKit<JalvevanResult>.addObserver (25, onDelete);
-			MessageKit<string>.addObserver (60, onUploadFailed);
-            MessageKit<JSONResult>.addObserver(61, onUploadSuccess);
+			// The codes are MessageKit channels and must match the ones posters use.
+			MessageKit<TestRunner>.addObserver (EngineEvent.ENGINE_INIT, this.addHandlers);
+			MessageKit<JalvevanResult>.addObserver (ShareEvent.SHARE_RESULT, onShare);
+			MessageKit<JalvevanResult>.addObserver (DeleteEvent.DELETE_RESULT, onDelete);
+			MessageKit<string>.addObserver (UploadEvent.UPLOAD_FAILED, onUploadFailed);
+            MessageKit<JSONResult>.addObserver(UploadEvent.UPLOAD_SUCCESS, onUploadSuccess);
         }
 
         private void onUploadFailed(string obj) {

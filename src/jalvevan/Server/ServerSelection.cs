@@ -58,8 +58,8 @@ namespace Jalvevan.Server
 			GlobalTestConfiguration.Instance.SelectedChanged += setManualSelection;
 			GlobalTestConfiguration.Instance.FavoriteChanged += setFavoriteSelection;
 			GlobalTestConfiguration.Instance.SettingsConfigChanged += configChanged;
-			MessageKit<TestRunner>.addObserver (10, addHandlers); 
-			MessageKit.addObserver (15, resetAutoSelection);
+			MessageKit<TestRunner>.addObserver (EngineEvent.ENGINE_INIT, addHandlers); 
+			MessageKit.addObserver (ServerSelectionEvent.AUTO_SELECT, resetAutoSelection);
 			// A cancelled test removes the runner's handlers before its upload ends or errors.
 			MessageKit.addObserver (Events.Cancel_Test, testCancelled);
 			NavigationManager.AddTransitionCallback (onTransition);
@@ -344,8 +344,8 @@ namespace Jalvevan.Server
 			GlobalTestConfiguration.Instance.SelectedChanged -= setManualSelection;
 			GlobalTestConfiguration.Instance.FavoriteChanged -= setFavoriteSelection;
 			GlobalTestConfiguration.Instance.SettingsConfigChanged -= configChanged;
-			MessageKit<TestRunner>.removeObserver (10, addHandlers); 
-			MessageKit.removeObserver (15, resetAutoSelection);
+			MessageKit<TestRunner>.removeObserver (EngineEvent.ENGINE_INIT, addHandlers); 
+			MessageKit.removeObserver (ServerSelectionEvent.AUTO_SELECT, resetAutoSelection);
 			MessageKit.removeObserver (Events.Cancel_Test, testCancelled);
 			networkIconTask.stop ();
 

@@ -4,7 +4,7 @@ using Prime31.MessageKit;
 namespace Jalvevan.Server
 {
 	/// <summary>
-	/// Slides the object down on message 1 and back up on message 5.
+	/// Slides the object down when the Go animation starts and back up when the gauge animation ends.
 	/// </summary>
 	public class ServerSelectionAnim : MonoBehaviour
 	{
@@ -13,8 +13,8 @@ namespace Jalvevan.Server
 
 		void OnEnable()
 		{
-			MessageKit.addObserver(1, goDown);
-			MessageKit.addObserver(5, goUp);
+			MessageKit.addObserver(AnimEvent.ANIM_GO_START, goDown);
+			MessageKit.addObserver(AnimEvent.ANIM_GAUGE_END, goUp);
 		}
 			
 		void goDown()
@@ -30,8 +30,8 @@ namespace Jalvevan.Server
 
 		void OnDisable()
 		{
-			MessageKit.removeObserver(1, goDown);
-			MessageKit.removeObserver(5, goUp);
+			MessageKit.removeObserver(AnimEvent.ANIM_GO_START, goDown);
+			MessageKit.removeObserver(AnimEvent.ANIM_GAUGE_END, goUp);
 		}
 	}
 }

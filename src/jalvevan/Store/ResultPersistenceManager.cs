@@ -51,9 +51,9 @@ namespace Jalvevan.Store {
 
 		public ResultPersistenceManager(SQLiteConnection conn) {
 			connection = conn;
-			// Registers for message 10 carrying a TestRunner, so each new runner's server, client,
+			// Registers for ENGINE_INIT carrying a TestRunner, so each new runner's server, client,
 			// location and guid are captured before its handlers fire.
-			MessageKit<TestRunner>.addObserver(10, addHandlers);
+			MessageKit<TestRunner>.addObserver(EngineEvent.ENGINE_INIT, addHandlers);
 		}
 
 		public Summary GetSummary() {

@@ -1,7 +1,7 @@
 namespace Assets.Jalvevan.Result
 {
 	/// <summary>
-	/// Collects one test's result data; posted on 90 once created.
+	/// Collects one test's result data; posted on ResultDataCollectorEvent.READY once created.
 	/// </summary>
 	public interface ResultDataCollector
 	{

@@ -105,7 +105,7 @@ namespace Jalvevan.UI.ServerSelection
 
             // Broadcast before the selection is stored and the page closes, so listeners run
             // first.
-            MessageKit.post(1015);
+            MessageKit.post(AccessibilityEvent.EXIT_SERVER_SELECTION);
 
             GlobalTestConfiguration.Instance.SetSelectedServer(selected);
             Assets.Jalvevan.UI.Animation.NavigationManager.Back();
