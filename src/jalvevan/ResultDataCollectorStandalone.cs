@@ -75,7 +75,7 @@ namespace Jalvevan
             return isCollectionInProgress;
         }
 
-        private void addHandlers(TestRunner obj)
+        private void addHandlers(TestRunner runner)
         {
 
             // A fresh executor is created when the old queue still holds work, so that this run's
@@ -91,21 +91,21 @@ namespace Jalvevan
                 executor = new SingleThreadExecutor(ShutdownMode.FinishAll);
             }
 
-            obj.addEndHandler(onEnd);
+            runner.addEndHandler(onEnd);
 
-            obj.addErrorHandler(onError);
+            runner.addErrorHandler(onError);
 
-            obj.addIpLookupHandler(onIpLookup);
+            runner.addIpLookupHandler(onIpLookup);
 
             JSONResult jsonResult = new JSONResult();
 
-            jsonResult.Guid = obj.TestGuid;
+            jsonResult.Guid = runner.TestGuid;
           
             context = new CollectorContext();
-            context.Server = obj.Server;
-            context.Config = obj.Config;
-            context.Client = obj.Client;
-            context.Location = obj.Location;
+            context.Server = runner.Server;
+            context.Config = runner.Config;
+            context.Client = runner.Client;
+            context.Location = runner.Location;
             context.JSON = jsonResult;
             context.PacketLoss = new ResultPacketLoss();
 
