@@ -26,19 +26,19 @@ namespace Jalvevan.Analytics {
             MessageKit<JSONResult>.addObserver(UploadEvent.UPLOAD_SUCCESS, onUploadSuccess);
         }
 
-        private void onUploadFailed(string obj) {
+        private void onUploadFailed(string message) {
             AnalyticsFactory.addEvent("failUploadTest", new Dictionary<string, string> {
-                {"message", obj}
+                {"message", message}
             });
         }
 
-        private void onUploadSuccess(JSONResult obj)
+        private void onUploadSuccess(JSONResult result)
         {
             // A null result or null metric is sent as an empty string.
             AnalyticsFactory.addEvent("uploadTest", new Dictionary<string, string> {
-                {"resultDownload", obj != null && obj.Download != null  ? obj.Download.ToString() : string.Empty },
-                {"resultUpload", obj != null && obj.Upload != null  ? obj.Upload.ToString() : string.Empty },
-                {"resultPing", obj != null && obj.Latency != null  ? obj.Latency.ToString() : string.Empty }
+                {"resultDownload", result != null && result.Download != null  ? result.Download.ToString() : string.Empty },
+                {"resultUpload", result != null && result.Upload != null  ? result.Upload.ToString() : string.Empty },
+                {"resultPing", result != null && result.Latency != null  ? result.Latency.ToString() : string.Empty }
             });
         }
 
