@@ -408,9 +408,9 @@ namespace Jalvevan
 					error = await response.Content.ReadAsStringAsync();
 				}
 			} 
-			catch(Exception www)
+			catch(Exception e)
 			{
-				error = "An unknown error occurred with exception: " + www;
+				error = "An unknown error occurred with exception: " + e;
 			}
 
 			StringBuilder msg = new StringBuilder();
