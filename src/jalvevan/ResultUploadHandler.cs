@@ -345,7 +345,7 @@ namespace Jalvevan
 		/// </summary>
 		private void Start()
 		{
-			JSONObject obj = tryGetUnityInfo();
+			JSONObject unityInfo = tryGetUnityInfo();
 
 			ResultDevice device = newDevice(); 
 
@@ -353,8 +353,8 @@ namespace Jalvevan
 				PlayerPrefs.GetString("userId", null),
 				Application.productName,
 				device,
-				obj.GetField("applicationInfo"),
-				obj.GetField("systemInfo") 
+				unityInfo.GetField("applicationInfo"),
+				unityInfo.GetField("systemInfo") 
 			);
 
 			MessageKit<ResultDataCollector>.post(ResultDataCollectorEvent.READY, collector);
