@@ -147,20 +147,20 @@ namespace Jalvevan.Result {
 			JSONObject objectUpload = new JSONObject();
 
 			// default to upload preferred primary measure method
-			JSONObject obj = CreateResultThroughputJSON(MAX_DEPTH, reading, suite.getConfig().getDynamic().scaling.upload, null, null);
+			JSONObject primaryReading = CreateResultThroughputJSON(MAX_DEPTH, reading, suite.getConfig().getDynamic().scaling.upload, null, null);
 			JSONObject secondaryReading = null;
             if (reading.secondaryReading != null) {
 				secondaryReading = CreateResultThroughputJSON(MAX_DEPTH, reading.secondaryReading, suite.getConfig().getDynamic().scaling.upload, null, null);
 			}
 
             if (reading.m_measureMethod == BandwidthMeasureMethod.BandwidthMeasureMethodClient) {
-				objectUpload.AddField("client", obj);
+				objectUpload.AddField("client", primaryReading);
 				objectUpload.AddField("primary", "client");
 				if (secondaryReading != null) {
 					objectUpload.AddField("server", secondaryReading);
 				}
 			} else {
-				objectUpload.AddField("server", obj);
+				objectUpload.AddField("server", primaryReading);
 				objectUpload.AddField("primary", "server");
 				if (secondaryReading != null) {
 					objectUpload.AddField("client", secondaryReading);
