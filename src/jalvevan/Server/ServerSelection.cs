@@ -260,11 +260,11 @@ namespace Jalvevan.Server
 				}
 
 				serverMeasurer = new ServerLatencyMeasurer (servers.server, GlobalTestConfiguration.Instance.GetServerConfigOptions ());
-				serverMeasurer.Ping (delegate (settingsServersServer server, List<settingsServersServer> selected, long latency, string s) {
+				serverMeasurer.Ping (delegate (settingsServersServer server, List<settingsServersServer> selected, long latency, string serverSelectionJSON) {
 					selectedServer = server;
 					selectedServers = selected;
 					GlobalTestConfiguration.Instance.SetAutoSelectedServer (selectedServer);
-					GlobalTestConfiguration.Instance.SetServerSelectionJSON (s);
+					GlobalTestConfiguration.Instance.SetServerSelectionJSON (serverSelectionJSON);
 
 					string eventName = "findServerSuccess";
 					Dictionary<string, string> properties = new Dictionary<string, string> ();
