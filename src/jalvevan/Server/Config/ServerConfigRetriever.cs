@@ -71,8 +71,8 @@ namespace Jalvevan.Server.Config
         {
             try
             {
-                var config = new XmlSerializer(typeof(settings));
-                var settings = config.Deserialize(new StringReader(content)) as settings;
+                var serializer = new XmlSerializer(typeof(settings));
+                var settings = serializer.Deserialize(new StringReader(content)) as settings;
                 settingsClient client = null;
                 // These defaults stand in for elements missing from the response, so callers get
                 // constructor defaults instead of null. Client and servers have no default and
