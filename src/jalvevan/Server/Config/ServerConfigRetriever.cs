@@ -121,8 +121,8 @@ namespace Jalvevan.Server.Config
                             if (servers.server == null) servers.server = new settingsServersServer[0];
                             var newServers = new settingsServersServer[servers.server.Length + 1];
                             newServers[0] = first;
-                            var temp = servers.server;
-                            for (var j = 0; j < temp.Length; j++) newServers[j + 1] = temp[j];
+                            var received = servers.server;
+                            for (var j = 0; j < received.Length; j++) newServers[j + 1] = received[j];
                             servers.server = newServers;
                         }
                     }
