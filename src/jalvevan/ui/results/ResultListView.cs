@@ -214,7 +214,7 @@ namespace jalvevan.ui.results
 					}
 					// Two-line label: month-first date, then 12-hour time with the current
 					// culture's AM/PM marker.
-					string type = result.StartedDate.ToString(DATE_FORMAT);
+					string date = result.StartedDate.ToString(DATE_FORMAT);
 
 					NoResultsText.enabled = false;
 					// Any connection type not listed below, including unknown ones, shows the
@@ -238,7 +238,7 @@ namespace jalvevan.ui.results
 					}
 					// The item Name carries the result id, and OnSubItemClicked parses it back to
 					// look the result up.
-					AddListViewItem(result.Id.ToString(), imageKey, type, result.LatencyMS.ToString("0"),
+					AddListViewItem(result.Id.ToString(), imageKey, date, result.LatencyMS.ToString("0"),
 					                result.DownloadMbps.ToString("0.00"), result.UploadMbps.ToString("0.00"));
 					// Once the count goes one past MaxResults, the row added first is removed.
 					// With the default int.MaxValue this is never reached.
@@ -414,16 +414,16 @@ namespace jalvevan.ui.results
 			}
 		}
 
-		private ListViewItem CreateListViewItem(string id, string imageKey, string type, string ms, string mbpsDown, string mbpsUp)
+		private ListViewItem CreateListViewItem(string id, string imageKey, string date, string ms, string mbpsDown, string mbpsUp)
 		{
 			// The sub-item order must match the column order from addColumns.
-			ListViewItem listViewItem = new ListViewItem(new[] {type, ms, mbpsDown, mbpsUp}) {Name = id, ImageKey=imageKey};
+			ListViewItem listViewItem = new ListViewItem(new[] {date, ms, mbpsDown, mbpsUp}) {Name = id, ImageKey=imageKey};
 			return listViewItem;
 		}
 
-		private void AddListViewItem(string id, string imageKey, string type, string ms, string mbpsDown, string mbpsUp)
+		private void AddListViewItem(string id, string imageKey, string date, string ms, string mbpsDown, string mbpsUp)
 		{
-			ListViewItem listViewItem = this.CreateListViewItem(id, imageKey, type, ms, mbpsDown, mbpsUp);
+			ListViewItem listViewItem = this.CreateListViewItem(id, imageKey, date, ms, mbpsDown, mbpsUp);
 			this.ListView.Items.Add(listViewItem);
 		}
 
