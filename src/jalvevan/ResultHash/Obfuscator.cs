@@ -19,21 +19,21 @@ namespace Jalvevan.ResultHash {
 		}
 			
 		byte[] xorEncode(MemoryStream input, byte[] seed) {
-			int si = 0;
-			byte o = 0;
+			int seedIndex = 0;
+			byte running = 0;
 			byte[] data = input.ToArray();
             // Bytes 8 and 9 of the gzip header are overwritten before encoding, so the output
             // depends on these fixed values.
             data[8] = 0;
             data[9] = 3;
-            // The running value o carries every earlier byte, so changing one input byte changes
+            // The running value carries every earlier byte, so changing one input byte changes
             // every output byte after it.
-            for (var di = 0; di < data.Length; di++) {
-				if ( si < seed.Length ) {
-					o ^= seed[si++];
+            for (var i = 0; i < data.Length; i++) {
+				if ( seedIndex < seed.Length ) {
+					running ^= seed[seedIndex++];
 				}
-				o ^= data[di];
-				data[di] = o;
+				running ^= data[i];
+				data[i] = running;
 			}
 
 			return data;
