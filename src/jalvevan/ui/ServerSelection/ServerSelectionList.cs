@@ -262,10 +262,10 @@ namespace Jalvevan.UI.ServerSelection
 
         void AddListViewItem(String imageKey, String id, String name, String location, int distance)
         {
-            String mi = LocalizationText.GetText("miles");
+            String miles = LocalizationText.GetText("miles");
             // Distance is written as an integer followed by the localised "miles" word, e.g. "42
             // miles".
-            var item = CreateListViewItem(imageKey, id, name, location, String.Format("{0} {1}", distance, mi));
+            var item = CreateListViewItem(imageKey, id, name, location, String.Format("{0} {1}", distance, miles));
             ListView.Items.Add(item);
         }
 
