@@ -340,11 +340,8 @@ namespace jalvevan.ui.results
 
 			private int CompareAscending(ListViewItem object1, ListViewItem object2)
 			{
-				ListViewItem listViewItem1 = (ListViewItem) object1;
-				ListViewItem listViewItem2 = (ListViewItem) object2;
-
-				ListViewItem.ListViewSubItem subItem1 = listViewItem1.SubItems[this.columnIndex];
-				ListViewItem.ListViewSubItem subItem2 = listViewItem2.SubItems[this.columnIndex];
+				ListViewItem.ListViewSubItem subItem1 = object1.SubItems[this.columnIndex];
+				ListViewItem.ListViewSubItem subItem2 = object2.SubItems[this.columnIndex];
 
 
 				return this.CompareSubItemsByText(subItem1, subItem2);
