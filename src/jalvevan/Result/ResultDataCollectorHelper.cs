@@ -174,8 +174,7 @@ namespace Jalvevan.Result {
 		/// </summary>
 		public static long UnixTimeStampUTC(DateTime time)
 		{
-			DateTime currentTime = time;
-			DateTime zuluTime = currentTime.ToUniversalTime();
+			DateTime zuluTime = time.ToUniversalTime();
 			DateTime unixEpoch = new System.DateTime(1970, 1, 1);
 			return (long) (zuluTime.Subtract(unixEpoch)).TotalMilliseconds;        
 		}

@@ -64,11 +64,9 @@ namespace Jalvevan.Util
             float minAngle = angles[minNumber];
             float maxAngle = angles[maxNumber];
 
-            float mbpsInGauge = mbps;
-
             // At or above the top tick the loop never breaks, so the 0–2 segment overshoots; the
             // Max pins the needle at angles[8].
-            return Mathf.Max(minAngle + ((mbpsInGauge - minNumberMbps) * (maxAngle - minAngle)) / (maxNumberMbps - minNumberMbps), angles[8]);
+            return Mathf.Max(minAngle + ((mbps - minNumberMbps) * (maxAngle - minAngle)) / (maxNumberMbps - minNumberMbps), angles[8]);
         }
 
         public static float DecreaseFloat(float currentValue)

@@ -414,8 +414,7 @@ namespace jalvevan.ui.results
 		private ListViewItem CreateListViewItem(string id, string imageKey, string date, string ms, string mbpsDown, string mbpsUp)
 		{
 			// The sub-item order must match the column order from addColumns.
-			ListViewItem listViewItem = new ListViewItem(new[] {date, ms, mbpsDown, mbpsUp}) {Name = id, ImageKey=imageKey};
-			return listViewItem;
+			return new ListViewItem(new[] {date, ms, mbpsDown, mbpsUp}) {Name = id, ImageKey=imageKey};
 		}
 
 		private void AddListViewItem(string id, string imageKey, string date, string ms, string mbpsDown, string mbpsUp)
