@@ -347,7 +347,7 @@ namespace Jalvevan
                         // uses a comma as the decimal separator.
                         location.latitude = Double.Parse(client.lat, System.Globalization.CultureInfo.InvariantCulture);
                         location.longitude = Double.Parse(client.lon, System.Globalization.CultureInfo.InvariantCulture);
-                        location.locationSrc = 2;
+                        location.locationSrc = (int)JalvevanResult.LocationSource.Ip;
                         location.timezone_id = TimeZone.CurrentTimeZone.StandardName;
                         DateTime date = DateTime.UtcNow;
                         // DateTime.Now can throw TimeZoneNotFoundException when the local zone
