@@ -18,7 +18,6 @@ using Jalvevan.SharedSuite.Generated;
 using Jalvevan.Server.Config.Generated;
 using Jalvevan.SharedSuite.Extension;
 using Jalvevan.Util;
-using Jalvevan.Store.DataModel;
 using NativeWifi;
 using Executors;
 using Assets.Jalvevan.Result;
