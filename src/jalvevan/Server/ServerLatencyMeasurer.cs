@@ -228,12 +228,12 @@ namespace Jalvevan.Server
                     {
                         return;
                     }
-                    long mills = reading.latency;
+                    long latency = reading.latency;
                     // Strict comparison keeps the earlier server on a tie; lowestLatency starts at
                     // long.MaxValue, so the first reading always wins.
-                    if (mills < lowestLatency)
+                    if (latency < lowestLatency)
                     {
-                        lowestLatency = mills;
+                        lowestLatency = latency;
                         selectedServer = server;
                     }
                     testedServersCount++;
