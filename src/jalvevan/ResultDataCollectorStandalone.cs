@@ -18,7 +18,6 @@ using Jalvevan.SharedSuite.Generated;
 using Jalvevan.Server.Config.Generated;
 using Jalvevan.SharedSuite.Extension;
 using Jalvevan.Util;
-using Jalvevan.Store.DataModel;
 using NativeWifi;
 using Executors;
 using Assets.Jalvevan.Result;
@@ -50,8 +49,8 @@ namespace Jalvevan
         public ResultDataCollectorStandalone(string userId, string appName, ResultDevice device, JSONObject appInfo, JSONObject systemInfo)
         {
 
-            MessageKit<SharedSuite.TestRunner>.addObserver(10, addHandlers);
-            MessageKit.addObserver(6, onCancel);
+            MessageKit<SharedSuite.TestRunner>.addObserver(EngineEvent.ENGINE_INIT, addHandlers);
+            MessageKit.addObserver(AnimEvent.ANIM_GAUGE_CANCEL, onCancel);
 
             this.userId = userId;
             this.appName = appName;
@@ -75,7 +74,7 @@ namespace Jalvevan
             return isCollectionInProgress;
         }
 
-        private void addHandlers(TestRunner obj)
+        private void addHandlers(TestRunner runner)
         {
 
             // A fresh executor is created when the old queue still holds work, so that this run's
@@ -91,21 +90,21 @@ namespace Jalvevan
                 executor = new SingleThreadExecutor(ShutdownMode.FinishAll);
             }
 
-            obj.addEndHandler(onEnd);
+            runner.addEndHandler(onEnd);
 
-            obj.addErrorHandler(onError);
+            runner.addErrorHandler(onError);
 
-            obj.addIpLookupHandler(onIpLookup);
+            runner.addIpLookupHandler(onIpLookup);
 
             JSONResult jsonResult = new JSONResult();
 
-            jsonResult.Guid = obj.TestGuid;
+            jsonResult.Guid = runner.TestGuid;
           
             context = new CollectorContext();
-            context.Server = obj.Server;
-            context.Config = obj.Config;
-            context.Client = obj.Client;
-            context.Location = obj.Location;
+            context.Server = runner.Server;
+            context.Config = runner.Config;
+            context.Client = runner.Client;
+            context.Location = runner.Location;
             context.JSON = jsonResult;
             context.PacketLoss = new ResultPacketLoss();
 
@@ -242,7 +241,7 @@ namespace Jalvevan
 
                 // The result is posted on error as well, with whatever sections have been filled
                 // so far.
-                MessageKit<JSONResult>.post(91, result);
+                MessageKit<JSONResult>.post(ResultDataCollectorEvent.COMPLETED, result);
 
                 return taskCollector;
             };
@@ -376,7 +375,7 @@ namespace Jalvevan
 
                         GlobalTestConfiguration.Instance.GetJSONResultPersistenceManager().UpdateResult(result);
                         
-                        MessageKit<JSONResult>.post(91, result);
+                        MessageKit<JSONResult>.post(ResultDataCollectorEvent.COMPLETED, result);
 
                         break;
                 }

@@ -58,8 +58,8 @@ namespace Jalvevan.Server
 			GlobalTestConfiguration.Instance.SelectedChanged += setManualSelection;
 			GlobalTestConfiguration.Instance.FavoriteChanged += setFavoriteSelection;
 			GlobalTestConfiguration.Instance.SettingsConfigChanged += configChanged;
-			MessageKit<TestRunner>.addObserver (10, addHandlers); 
-			MessageKit.addObserver (15, resetAutoSelection);
+			MessageKit<TestRunner>.addObserver (EngineEvent.ENGINE_INIT, addHandlers); 
+			MessageKit.addObserver (ServerSelectionEvent.AUTO_SELECT, resetAutoSelection);
 			// A cancelled test removes the runner's handlers before its upload ends or errors.
 			MessageKit.addObserver (Events.Cancel_Test, testCancelled);
 			NavigationManager.AddTransitionCallback (onTransition);
@@ -260,11 +260,11 @@ namespace Jalvevan.Server
 				}
 
 				serverMeasurer = new ServerLatencyMeasurer (servers.server, GlobalTestConfiguration.Instance.GetServerConfigOptions ());
-				serverMeasurer.Ping (delegate (settingsServersServer server, List<settingsServersServer> selected, long latency, string s) {
+				serverMeasurer.Ping (delegate (settingsServersServer server, List<settingsServersServer> selected, long latency, string serverSelectionJSON) {
 					selectedServer = server;
 					selectedServers = selected;
 					GlobalTestConfiguration.Instance.SetAutoSelectedServer (selectedServer);
-					GlobalTestConfiguration.Instance.SetServerSelectionJSON (s);
+					GlobalTestConfiguration.Instance.SetServerSelectionJSON (serverSelectionJSON);
 
 					string eventName = "findServerSuccess";
 					Dictionary<string, string> properties = new Dictionary<string, string> ();
@@ -344,8 +344,8 @@ namespace Jalvevan.Server
 			GlobalTestConfiguration.Instance.SelectedChanged -= setManualSelection;
 			GlobalTestConfiguration.Instance.FavoriteChanged -= setFavoriteSelection;
 			GlobalTestConfiguration.Instance.SettingsConfigChanged -= configChanged;
-			MessageKit<TestRunner>.removeObserver (10, addHandlers); 
-			MessageKit.removeObserver (15, resetAutoSelection);
+			MessageKit<TestRunner>.removeObserver (EngineEvent.ENGINE_INIT, addHandlers); 
+			MessageKit.removeObserver (ServerSelectionEvent.AUTO_SELECT, resetAutoSelection);
 			MessageKit.removeObserver (Events.Cancel_Test, testCancelled);
 			networkIconTask.stop ();
 

@@ -71,8 +71,8 @@ namespace Jalvevan.Server.Config
         {
             try
             {
-                var config = new XmlSerializer(typeof(settings));
-                var settings = config.Deserialize(new StringReader(content)) as settings;
+                var serializer = new XmlSerializer(typeof(settings));
+                var settings = serializer.Deserialize(new StringReader(content)) as settings;
                 settingsClient client = null;
                 // These defaults stand in for elements missing from the response, so callers get
                 // constructor defaults instead of null. Client and servers have no default and
@@ -121,8 +121,8 @@ namespace Jalvevan.Server.Config
                             if (servers.server == null) servers.server = new settingsServersServer[0];
                             var newServers = new settingsServersServer[servers.server.Length + 1];
                             newServers[0] = first;
-                            var temp = servers.server;
-                            for (var j = 0; j < temp.Length; j++) newServers[j + 1] = temp[j];
+                            var received = servers.server;
+                            for (var j = 0; j < received.Length; j++) newServers[j + 1] = received[j];
                             servers.server = newServers;
                         }
                     }
