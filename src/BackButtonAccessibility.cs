@@ -1,5 +1,6 @@
 using UnityEngine;
 using Prime31.MessageKit;
+using Jalvevan;
 
 [AddComponentMenu("Accessibility/UI/Custom/BackButtonAccessibility")]
 public class BackButtonAccessibility : UAP_BaseElement_3D
@@ -8,12 +9,12 @@ public class BackButtonAccessibility : UAP_BaseElement_3D
     /// These message IDs must match the ones posted elsewhere through MessageKit. A mismatch
     /// silently stops the button from showing or hiding.
     /// </summary>
-    private const int JALVEVAN_START = 1006;
-    private const int JALVEVAN_END = 1007;
-    private const int JALVEVAN_CHAMELEON_SHOW_MENU = 1010;
-    private const int JALVEVAN_CHAMELEON_HIDE_MENU = 1011;
-    private const int SERVER_SELECTION_ENTER = 1014;
-    private const int SERVER_SELECTION_EXIT = 1015;
+    private const int JALVEVAN_START = AccessibilityEvent.TEST_STARTED_ACC;
+    private const int JALVEVAN_END = AccessibilityEvent.TEST_ENDED_ACC;
+    private const int JALVEVAN_CHAMELEON_SHOW_MENU = AccessibilityEvent.ENTER_MENU;
+    private const int JALVEVAN_CHAMELEON_HIDE_MENU = AccessibilityEvent.EXIT_MENU;
+    private const int SERVER_SELECTION_ENTER = AccessibilityEvent.ENTER_SERVER_SELECTION;
+    private const int SERVER_SELECTION_EXIT = AccessibilityEvent.EXIT_SERVER_SELECTION;
 
     bool showButton = false;
     bool isInServerSelection = false;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Prime31.MessageKit;
 using TMPro;
+using Jalvevan;
 
 [AddComponentMenu("Accessibility/UI/Custom/EOTReadoutAccessibility")]
 public class EOTReadoutAccessibility : UAP_BaseElement_3D
@@ -9,10 +10,10 @@ public class EOTReadoutAccessibility : UAP_BaseElement_3D
     /// These IDs must match the IDs posted through MessageKit elsewhere. The label shows only
     /// between the end-of-test enter and exit messages.
     /// </summary>
-    private const int JALVEVAN_PHASE1_START = 1;
-    private const int JALVEVAN_RESTART = 5;
-    private const int END_OF_TEST_ENTER = 1003;
-    private const int END_OF_TEST_EXIT = 1004;
+    private const int JALVEVAN_PHASE1_START = AnimEvent.ANIM_GO_START;
+    private const int JALVEVAN_RESTART = AnimEvent.ANIM_GAUGE_END;
+    private const int END_OF_TEST_ENTER = AccessibilityEvent.SHOW_EOT_HEADER;
+    private const int END_OF_TEST_EXIT = AccessibilityEvent.HIDE_EOT_HEADER;
 
     bool showLabel = false;
     bool testIsRunning = false;
