@@ -41,8 +41,8 @@ public class TermsLinkAccessibility : UAP_BaseElement_3D
 	protected override string GetMainText()
 	{
 		var logoDescText = LocalizationText.GetText("Acc Logo Description");
-		var termsOfUseTest = LocalizationText.GetText("Acc Terms of Use");
-		return logoDescText + termsOfUseTest;
+		var termsOfUseText = LocalizationText.GetText("Acc Terms of Use");
+		return logoDescText + termsOfUseText;
 	}
 
 	public override float GetPixelHeight()
