@@ -126,9 +126,8 @@ public class ConnectingCircleAnim : MonoBehaviour
 	private ITween<float> createCircleBottomFadeOut()
 	{
 		float overTime = CircleCompleteTimeSeconds * CircleBottomFadeOutDegree / 360f;
-		var fadeout = new FloatTween(new MaterialAlphaTweenTarget(bottomMaterial), 1f, 0f, overTime)
+		return new FloatTween(new MaterialAlphaTweenTarget(bottomMaterial), 1f, 0f, overTime)
 			.setFrom(1f).setEaseType(EaseType.Linear);
-		return fadeout;
 	}
 
 	// Remove callback from subscribers
