@@ -54,9 +54,9 @@ public class PrivacyLinkAccessibility : UAP_BaseElement_3D
     /// </summary>
     protected override string GetMainText()
     {
-        string theString = LocalizationText.GetText("Acc Logo Description");
-        string pp =  LocalizationText.GetText("Privacy Policy");
-        return theString + pp;
+        string logoDescText = LocalizationText.GetText("Acc Logo Description");
+        string privacyPolicyText =  LocalizationText.GetText("Privacy Policy");
+        return logoDescText + privacyPolicyText;
     }
 
     public override float GetPixelHeight()

@@ -54,17 +54,17 @@ public class ResultDetailSelectedServerAccessibility : UAP_BaseElement_3D
     /// </summary>
     protected override string GetMainText()
     {
-        string theString = LocalizationText.GetText("Server:") + " " +
+        string serverString = LocalizationText.GetText("Server:") + " " +
             PrimaryServerName.text + ", " + PrimaryServerLocation.text + ". ";
 
         // Reading Length requires secondaryServersText to be non-null. An empty string adds
         // nothing.
         if(secondaryServersText.Length > 0)
         {
-            theString += secondaryServersText;
+            serverString += secondaryServersText;
         }
 
-        return theString;
+        return serverString;
     }
 
     public override float GetPixelHeight()

@@ -49,27 +49,27 @@ public class ResultListColumnAccessibility : UAP_BaseElement_3D
 
     protected override string GetMainText()
     {
-        string theString = "";
+        string caption = "";
 
         // Indexes 0 to 3 map to date, ping, download and upload. Any other value leaves the
         // caption empty, so only the "Sort By:" part is spoken.
         switch(columnIndex)
         {
             case 0:
-                theString = LocalizationText.GetText("Date");
+                caption = LocalizationText.GetText("Date");
                 break;
             case 1:
-                theString = LocalizationText.GetText("Acc EOT Ping");
+                caption = LocalizationText.GetText("Acc EOT Ping");
                 break;
             case 2:
-                theString = LocalizationText.GetText("Download Speed");
+                caption = LocalizationText.GetText("Download Speed");
                 break;
             case 3:
-                theString = LocalizationText.GetText("Upload Speed");
+                caption = LocalizationText.GetText("Upload Speed");
                 break;
         }
 
-        return LocalizationText.GetText("Sort By:") + " " + theString;
+        return LocalizationText.GetText("Sort By:") + " " + caption;
     }
 
     public override float GetPixelHeight()

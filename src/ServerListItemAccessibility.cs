@@ -51,10 +51,10 @@ public class ServerListItemAccessibility : UAP_BaseElement_3D
 
     protected override string GetMainText()
     {
-        string theString = LocalizationText.GetText("Acc Select Server");
+        string selectServerText = LocalizationText.GetText("Acc Select Server");
         // The prefix is joined to the name with no space, and the fields are separated by commas
         // with no spaces.
-        return theString + ServerName + "," + Location + "," + Distance;
+        return selectServerText + ServerName + "," + Location + "," + Distance;
     }
 
     public override float GetPixelHeight()
