@@ -275,15 +275,15 @@ public class GaugeAnim : MonoBehaviour
     /// </summary>
     private void highlightText(float speed)
     {
-        foreach (TextMeshPro sp in numberChildren)
+        foreach (TextMeshPro number in numberChildren)
         {
-            if (Single.Parse(sp.text) <= speed)
+            if (Single.Parse(number.text) <= speed)
             {
-                sp.faceColor = whiteColor;
+                number.faceColor = whiteColor;
             }
             else
             {
-                sp.faceColor = blueColor;
+                number.faceColor = blueColor;
             }
         }
     }
