@@ -20,13 +20,13 @@ public class TestProgress : MonoBehaviour {
 		if (startAngleInsteadOfEndAngle) {
 			circle.startAngle = prog;
 		} else if (bothAngles) {
-			float prog2 = prog;
+			float mirroredProg = prog;
 			// Above 180 the value mirrors back down, so both angles meet and then open again.
-			if (prog2 > 180) {
-				prog2 = 360 - prog;
+			if (mirroredProg > 180) {
+				mirroredProg = 360 - prog;
 			}
-			circle.startAngle = prog2;
-			circle.endAngle = 360 - prog2;
+			circle.startAngle = mirroredProg;
+			circle.endAngle = 360 - mirroredProg;
 		} else {
 			circle.endAngle = prog;
 		}
