@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class DeleteAllButton : DeleteButtonBase
 {
-    protected override string getErrorText()
+    protected override string getPromptText()
     {
         return LocalizationText.GetTextOrKey("Are you sure you want to remove all your results?");
     }

@@ -11,7 +11,7 @@ public class DeleteButton : DeleteButtonBase
 	/// </summary>
 	private JalvevanResult result;
 
-	protected override string getErrorText()
+	protected override string getPromptText()
 	{
 		return LocalizationText.GetTextOrKey("Are you sure you want to delete this result?");
 	}

@@ -33,8 +33,8 @@ public abstract class DeleteButtonBase : ButtonBase, IPointerClickHandler
 		{
 			if (text.name.Equals("Text"))
 			{
-				text.text = getErrorText();
-				dialog.GetComponentsInChildren<DeleteDialogTextAccessibility>()[0].dialogText = getErrorText();
+				text.text = getPromptText();
+				dialog.GetComponentsInChildren<DeleteDialogTextAccessibility>()[0].dialogText = getPromptText();
 			}
 		}
 		// Runs after the prompt is set, so the localization pass also covers the assigned text.
@@ -69,5 +69,5 @@ public abstract class DeleteButtonBase : ButtonBase, IPointerClickHandler
 
 	protected abstract void onDeleteClicked(GameObject currentPage);
 
-	protected abstract string getErrorText();
+	protected abstract string getPromptText();
 }
