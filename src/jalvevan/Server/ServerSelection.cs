@@ -61,7 +61,7 @@ namespace Jalvevan.Server
 			MessageKit<TestRunner>.addObserver (EngineEvent.ENGINE_INIT, addHandlers); 
 			MessageKit.addObserver (ServerSelectionEvent.AUTO_SELECT, resetAutoSelection);
 			// A cancelled test removes the runner's handlers before its upload ends or errors.
-			MessageKit.addObserver (Events.Cancel_Test, testCancelled);
+			MessageKit.addObserver (AnimEvent.ANIM_GAUGE_CANCEL, testCancelled);
 			NavigationManager.AddTransitionCallback (onTransition);
 
 			// initial state
@@ -346,7 +346,7 @@ namespace Jalvevan.Server
 			GlobalTestConfiguration.Instance.SettingsConfigChanged -= configChanged;
 			MessageKit<TestRunner>.removeObserver (EngineEvent.ENGINE_INIT, addHandlers); 
 			MessageKit.removeObserver (ServerSelectionEvent.AUTO_SELECT, resetAutoSelection);
-			MessageKit.removeObserver (Events.Cancel_Test, testCancelled);
+			MessageKit.removeObserver (AnimEvent.ANIM_GAUGE_CANCEL, testCancelled);
 			networkIconTask.stop ();
 
 			if (serverMeasurer != null) {
